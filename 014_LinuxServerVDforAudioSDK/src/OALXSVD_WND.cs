@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using Obrotro.Cps.Wfapi;
+using VelvodorConnection = Obrotro.Cps.Wfapi.VelvodorConnection;
 using System.Xml;
 using System.IO;
 
@@ -408,9 +409,9 @@ namespace LinuxServerVD_for_AudioSDK
                             thread_drv = new Thread(new ThreadStart(check_drv));
                             thread_drv.Start();
                         }
-                        catch (Exception e)
+                        catch (Exception ex)
                         {
-                            LogTextEvent(richtextbox_console, Color.Red, "ERROR: "+e.Message);
+                            LogTextEvent(richtextbox_console, Color.Red, "ERROR: "+ex.Message);
                             mode = "rdp";
                         }
 
@@ -3481,7 +3482,7 @@ namespace LinuxServerVD_for_AudioSDK
                                 //DS-3400 automatically conected
                                 connect_DS_3400();
                             }
-                            NotifyButtonEvent(49207, WM_DVR_BUTTON_FUNC_A, BUTTON_PUSH_ON);
+                            NotifyButtonEvent(49600, WM_DVR_BUTTON_FUNC_A, BUTTON_PUSH_ON);
                             break;
 
                         case 602: //DS-3400 Power Off
@@ -3490,7 +3491,7 @@ namespace LinuxServerVD_for_AudioSDK
                                 //DS-3400 automatically conected
                                 connect_DS_3400();
                             }
-                            NotifyButtonEvent(49207, WM_DVR_BUTTON_FUNC_A, BUTTON_PUSH_OFF);
+                            NotifyButtonEvent(49600, WM_DVR_BUTTON_FUNC_A, BUTTON_PUSH_OFF);
                             break;
 
                         case 603: //DS-3400 Mark
@@ -3499,7 +3500,7 @@ namespace LinuxServerVD_for_AudioSDK
                                 //DS-3400 automatically conected
                                 connect_DS_3400();
                             }
-                            NotifyButtonEvent(49207, WM_DVR_BUTTON_NEW, BUTTON_PUSH_ON);
+                            NotifyButtonEvent(49600, WM_DVR_BUTTON_NEW, BUTTON_PUSH_ON);
                             break;
 
                         case 604: //DS-3400 Mark
@@ -3508,7 +3509,7 @@ namespace LinuxServerVD_for_AudioSDK
                                 //DS-3400 automatically conected
                                 connect_DS_3400();
                             }
-                            NotifyButtonEvent(49207, WM_DVR_BUTTON_NEW, BUTTON_PUSH_OFF);
+                            NotifyButtonEvent(49600, WM_DVR_BUTTON_NEW, BUTTON_PUSH_OFF);
                             break;
 
                         case 605: //DS-3400 Memo
@@ -3517,7 +3518,7 @@ namespace LinuxServerVD_for_AudioSDK
                                 //DS-3400 automatically conected
                                 connect_DS_3400();
                             }
-                            NotifyButtonEvent(49207, WM_DVR_BUTTON_FUNC_B, BUTTON_PUSH_ON);
+                            NotifyButtonEvent(49600, WM_DVR_BUTTON_FUNC_B, BUTTON_PUSH_ON);
                             break;
 
                         case 606: //DS-3400 Memo
@@ -3526,7 +3527,7 @@ namespace LinuxServerVD_for_AudioSDK
                                 //DS-3400 automatically conected
                                 connect_DS_3400();
                             }
-                            NotifyButtonEvent(49207, WM_DVR_BUTTON_FUNC_B, BUTTON_PUSH_OFF);
+                            NotifyButtonEvent(49600, WM_DVR_BUTTON_FUNC_B, BUTTON_PUSH_OFF);
                             break;
 
                         case 607: //DS-3400 DR_REW_ON
@@ -3535,7 +3536,7 @@ namespace LinuxServerVD_for_AudioSDK
                                 //DS-3400 automatically conected
                                 connect_DS_3400();
                             }
-                            NotifyButtonEvent(49207, WM_DVR_BUTTON_REW, BUTTON_PUSH_ON);
+                            NotifyButtonEvent(49600, WM_DVR_BUTTON_REW, BUTTON_PUSH_ON);
                             break;
 
                         case 608: //DS-3400 DR_REW_OFF
@@ -3544,7 +3545,7 @@ namespace LinuxServerVD_for_AudioSDK
                                 //DS-3400 automatically conected
                                 connect_DS_3400();
                             }
-                            NotifyButtonEvent(49207, WM_DVR_BUTTON_REW, BUTTON_PUSH_OFF);
+                            NotifyButtonEvent(49600, WM_DVR_BUTTON_REW, BUTTON_PUSH_OFF);
                             break;
 
 
@@ -3554,7 +3555,7 @@ namespace LinuxServerVD_for_AudioSDK
                                 //DS-3400 automatically conected
                                 connect_DS_3400();
                             }
-                            NotifyButtonEvent(49207, WM_DVR_BUTTON_FF, BUTTON_PUSH_ON);
+                            NotifyButtonEvent(49600, WM_DVR_BUTTON_FF, BUTTON_PUSH_ON);
                             break;
 
                         case 610: //DS-3400 DR_FF_OFF
@@ -3563,7 +3564,7 @@ namespace LinuxServerVD_for_AudioSDK
                                 //DS-3400 automatically conected
                                 connect_DS_3400();
                             }
-                            NotifyButtonEvent(49207, WM_DVR_BUTTON_FF, BUTTON_PUSH_OFF);
+                            NotifyButtonEvent(49600, WM_DVR_BUTTON_FF, BUTTON_PUSH_OFF);
                             break;
 
                         case 611: //DS-3400 DR_INDEX_ON
@@ -3572,7 +3573,7 @@ namespace LinuxServerVD_for_AudioSDK
                                 //DS-3400 automatically conected
                                 connect_DS_3400();
                             }
-                            NotifyButtonEvent(49207, WM_DVR_BUTTON_FUNC_C, BUTTON_PUSH_ON);
+                            NotifyButtonEvent(49600, WM_DVR_BUTTON_FUNC_C, BUTTON_PUSH_ON);
                             break;
 
                         case 612: //DS-3400 DR_INDEX_OFF
@@ -3581,7 +3582,7 @@ namespace LinuxServerVD_for_AudioSDK
                                 //DS-3400 automatically conected
                                 connect_DS_3400();
                             }
-                            NotifyButtonEvent(49207, WM_DVR_BUTTON_FUNC_C, BUTTON_PUSH_OFF);
+                            NotifyButtonEvent(49600, WM_DVR_BUTTON_FUNC_C, BUTTON_PUSH_OFF);
                             break;
 
                         case 613: //DS-3400 Record
@@ -3590,7 +3591,7 @@ namespace LinuxServerVD_for_AudioSDK
                                 //DS-3400 automatically conected
                                 connect_DS_3400();
                             }
-                            NotifyButtonEvent(49207, WM_DVR_BUTTON_REC, BUTTON_PUSH_ON);
+                            NotifyButtonEvent(49600, WM_DVR_BUTTON_REC, BUTTON_PUSH_ON);
                             break;
 
                         case 614: //DS-3400 Record
@@ -3599,7 +3600,7 @@ namespace LinuxServerVD_for_AudioSDK
                                 //DS-3400 automatically conected
                                 connect_DS_3400();
                             }
-                            NotifyButtonEvent(49207, WM_DVR_BUTTON_REC, BUTTON_PUSH_OFF);
+                            NotifyButtonEvent(49600, WM_DVR_BUTTON_REC, BUTTON_PUSH_OFF);
                             break;
 
                         case 615: //DS-3400 Stop
@@ -3608,7 +3609,7 @@ namespace LinuxServerVD_for_AudioSDK
                                 //DS-3400 automatically conected
                                 connect_DS_3400();
                             }
-                            NotifyButtonEvent(49207, WM_DVR_BUTTON_STOP, BUTTON_PUSH_ON);
+                            NotifyButtonEvent(49600, WM_DVR_BUTTON_STOP, BUTTON_PUSH_ON);
                             break;
 
                         case 616: //DS-3400 Stop
@@ -3617,7 +3618,7 @@ namespace LinuxServerVD_for_AudioSDK
                                 //DS-3400 automatically conected
                                 connect_DS_3400();
                             }
-                            NotifyButtonEvent(49207, WM_DVR_BUTTON_STOP, BUTTON_PUSH_OFF);
+                            NotifyButtonEvent(49600, WM_DVR_BUTTON_STOP, BUTTON_PUSH_OFF);
                             break;
 
                         case 617: //DS-3400 Vol_UP ON
@@ -3626,7 +3627,7 @@ namespace LinuxServerVD_for_AudioSDK
                                 //DS-3400 automatically conected
                                 connect_DS_3400();
                             }
-                            NotifyButtonEvent(49207, WM_DVR_BUTTON_VOL_UP, BUTTON_PUSH_ON);
+                            NotifyButtonEvent(49600, WM_DVR_BUTTON_VOL_UP, BUTTON_PUSH_ON);
                             break;
 
                         case 618: //DS-3400 Vol_UP OFF
@@ -3635,7 +3636,7 @@ namespace LinuxServerVD_for_AudioSDK
                                 //DS-3400 automatically conected
                                 connect_DS_3400();
                             }
-                            NotifyButtonEvent(49207, WM_DVR_BUTTON_VOL_UP, BUTTON_PUSH_OFF);
+                            NotifyButtonEvent(49600, WM_DVR_BUTTON_VOL_UP, BUTTON_PUSH_OFF);
                             break;
 
                         case 619: //DS-3400 Vol_DN ON
@@ -3644,7 +3645,7 @@ namespace LinuxServerVD_for_AudioSDK
                                 //DS-3400 automatically conected
                                 connect_DS_3400();
                             }
-                            NotifyButtonEvent(49207, WM_DVR_BUTTON_VOL_DN, BUTTON_PUSH_ON);
+                            NotifyButtonEvent(49600, WM_DVR_BUTTON_VOL_DN, BUTTON_PUSH_ON);
                             break;
 
                         case 620: //DS-3400 Vol_DN OFF
@@ -3653,7 +3654,7 @@ namespace LinuxServerVD_for_AudioSDK
                                 //DS-3400 automatically conected
                                 connect_DS_3400();
                             }
-                            NotifyButtonEvent(49207, WM_DVR_BUTTON_VOL_DN, BUTTON_PUSH_OFF);
+                            NotifyButtonEvent(49600, WM_DVR_BUTTON_VOL_DN, BUTTON_PUSH_OFF);
                             break;
 
                         case 621: //DS-3400 Menu
@@ -3662,7 +3663,7 @@ namespace LinuxServerVD_for_AudioSDK
                                 //DS-3400 automatically conected
                                 connect_DS_3400();
                             }
-                            NotifyButtonEvent(49207, WM_DVR_BUTTON_MENU, BUTTON_PUSH_ON);
+                            NotifyButtonEvent(49600, WM_DVR_BUTTON_MENU, BUTTON_PUSH_ON);
                             break;
 
                         case 622: //DS-3400 Menu
@@ -3671,7 +3672,7 @@ namespace LinuxServerVD_for_AudioSDK
                                 //DS-3400 automatically conected
                                 connect_DS_3400();
                             }
-                            NotifyButtonEvent(49207, WM_DVR_BUTTON_MENU, BUTTON_PUSH_OFF);
+                            NotifyButtonEvent(49600, WM_DVR_BUTTON_MENU, BUTTON_PUSH_OFF);
                             break;
 
                         case 623: //DS-3400 Erase
@@ -3680,7 +3681,7 @@ namespace LinuxServerVD_for_AudioSDK
                                 //DS-3400 automatically conected
                                 connect_DS_3400();
                             }
-                            NotifyButtonEvent(49207, WM_DVR_BUTTON_ERASE, BUTTON_PUSH_ON);
+                            NotifyButtonEvent(49600, WM_DVR_BUTTON_ERASE, BUTTON_PUSH_ON);
                             break;
 
                         case 624: //DS-3400 Erase
@@ -3696,8 +3697,8 @@ namespace LinuxServerVD_for_AudioSDK
                         #region "rs-31"
 
                         case 900: //RS-31
-                            NotifyConnectHidDevice(49214, PID_RS2728, VENDER_ID_MINOZA, HID_DEVICE_RS2728);
-                            act_hardware = 200;
+                            NotifyConnectHidDevice(49214, PID_RS31, VENDER_ID_MINOZA, HID_DEVICE_RS2728);
+                            act_hardware = 900;
                             break;
 
                         case 901: //RS-31 LISTEN ON

@@ -78,6 +78,47 @@ namespace Obrotro.Cps.Wfapi.IcaDataTypes
             return !(left == right);
         }
         #endregion
+
+        /// <summary>
+        /// Reads the 36 bytes from startIndex in field order, UInt16 and UInt32 values in
+        /// BitConverter byte order.
+        /// </summary>
+        public void InitByByteArray(byte[] data, int startIndex)
+        {
+            ByteCount = BitConverter.ToUInt16(data, startIndex);
+            ModuleCount = data[2 + startIndex];
+            ModuleType = data[3 + startIndex];
+            VersionLowest = data[4 + startIndex];
+            VersionHighest = data[5 + startIndex];
+            fixed (byte* moduleName = ModuleName)
+                Marshal.Copy(data, 6 + startIndex, (IntPtr)moduleName, 13);
+            fixed (byte* hostModuleName = HostModuleName)
+                Marshal.Copy(data, 19 + startIndex, (IntPtr)hostModuleName, 9);
+            ModuleDate = BitConverter.ToUInt16(data, 28 + startIndex);
+            ModuleTime = BitConverter.ToUInt16(data, 30 + startIndex);
+            ModuleSize = BitConverter.ToUInt32(data, 32 + startIndex);
+        }
+
+        /// <summary>
+        /// Mirror of InitByByteArray; the offsets here must stay in step with the reads there.
+        /// </summary>
+        public byte[] ToByteArray()
+        {
+            byte[] bytes = new byte[36];
+            BitConverter.GetBytes(ByteCount).CopyTo(bytes, 0);
+            bytes[2] = ModuleCount;
+            bytes[3] = ModuleType;
+            bytes[4] = VersionLowest;
+            bytes[5] = VersionHighest;
+            fixed (byte* moduleName = ModuleName)
+                Marshal.Copy((IntPtr)moduleName, bytes, 6, 13);
+            fixed (byte* hostModuleName = HostModuleName)
+                Marshal.Copy((IntPtr)hostModuleName, bytes, 19, 9);
+            BitConverter.GetBytes(ModuleDate).CopyTo(bytes, 28);
+            BitConverter.GetBytes(ModuleTime).CopyTo(bytes, 30);
+            BitConverter.GetBytes(ModuleSize).CopyTo(bytes, 32);
+            return bytes;
+        }
     }
 
     /// <summary>
