@@ -8,7 +8,6 @@ using System.Collections.Concurrent;
 using System.Linq;
 using NAudio.Wave;
 using NAudio.CoreAudioApi;
-using TorbeVik.Voice.Base.AudioControl.Generic;
 using AudioControl.WaveApi;
 #endregion
 
@@ -67,7 +66,7 @@ namespace TorbeVik.Voice.Base.AudioControl
                 bool IsSupported = (LocName != null);
                 InDevice inDev = new InDevice(ProductName,
                     (IsSupported ? LocName : UnknownLocName(ProductName)), 
-                    (IsSupported ? (InputDeviceType.Supported) : (InputDeviceType.Unsupported)),
+                    (IsSupported ? (InputDeviceType.Supported) : (InputDeviceType.NotSupported)),
                     (dft != null ? dft.Volume : 50), 
                     n);
                 wDevices.Add(inDev);

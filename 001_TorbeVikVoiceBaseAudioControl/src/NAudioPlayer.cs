@@ -35,7 +35,7 @@ namespace TorbeVik.Voice.Base.AudioControl
             
             // Null settings fall back to defaults.
             if (InitSettings == null)
-                this.Settings = new TorbeVik.Voice.Base.PlayerSettings();
+                this.Settings = new TorbeVik.Voice.Base.AudioControl.PlayerSettings();
             else
                 this.Settings = InitSettings;
             

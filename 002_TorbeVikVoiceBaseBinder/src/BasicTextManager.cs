@@ -7,7 +7,7 @@ namespace TorbeVik.Voice.Base.Binder;
 public class BasicTextManager<Part> : PassiveTextManager<Part>, IBasicTextStorage<Part>, IPassiveTextStorage<Part> where Part : System.ICloneable
 {
     #region Constructors
-        public BasicTextManager() : base(new()) { }
+        public BasicTextManager() : base(new System.Collections.Generic.List<Part>()) { }
     #endregion
     #region IBasicTextStorage
     public virtual void Clear()

@@ -126,6 +126,7 @@ namespace TorbeVik.Voice.AudioLib.SpeexNet
 		None,
 		GOF,
 		Flash,
-		Packet
+		Packet,
+		Ogg
 	}
 }

@@ -23,9 +23,9 @@ namespace TorbeVik.Voice.Base.Audio
                 // mode give 16000.
                 switch (Mode)
                 {
-                    case SpeexMode.NarrowBand:
+                    case SpeexMode.SPEEX_MODEID_NB:
                         return 8000;
-                    case SpeexMode.UltraWideBand:
+                    case SpeexMode.SPEEX_MODEID_UWB:
                         return 32000;
                     default:
                         return 16000;
@@ -39,7 +39,7 @@ namespace TorbeVik.Voice.Base.Audio
         public SpeexAudioFormat()
         {
             Container = SpeexContainer.Ogg;
-            Mode = SpeexMode.WideBand;
+            Mode = SpeexMode.SPEEX_MODEID_WB;
             Quality = 8;
             Complexity = 5;
         }
