@@ -1,0 +1,21 @@
+using System;
+
+namespace Examples
+{
+    /// <summary>
+    /// One subcommand per library job; each does the part of the missing host application.
+    /// </summary>
+    static class Program
+    {
+        static int Main(string[] args)
+        {
+            switch (args.Length > 0 ? args[0] : "")
+            {
+                case "tta": return Tta.Run(args);
+                default:
+                    Console.Error.WriteLine("usage: Examples.exe tta save IN.wav OUT.tta TEXT... | tta show FILE.tta");
+                    return 2;
+            }
+        }
+    }
+}
