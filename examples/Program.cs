@@ -12,8 +12,9 @@ namespace Examples
             switch (args.Length > 0 ? args[0] : "")
             {
                 case "tta": return Tta.Run(args);
+                case "convert": return Convert.Run(args);
                 default:
-                    Console.Error.WriteLine("usage: Examples.exe tta save IN.wav OUT.tta TEXT... | tta show FILE.tta");
+                    Console.Error.WriteLine("usage: Examples.exe tta|convert ...");
                     return 2;
             }
         }

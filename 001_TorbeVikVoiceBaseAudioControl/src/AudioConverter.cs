@@ -381,7 +381,7 @@ namespace TorbeVik.Voice.Base.AudioControl
                 return false;
             OutData = new List<AudioAtom>();
             for (int n = 0; n + (OutFormat as PCMAudioFormat).AtomBytes <= outByteData.Length; n += (OutFormat as PCMAudioFormat).AtomBytes)
-                OutData.Add(new AudioAtom(outByteData.AsSpan(n), (OutFormat as PCMAudioFormat)));
+                OutData.Add(new AudioAtom(outByteData.AsSpan(n, (OutFormat as PCMAudioFormat).AtomBytes), (OutFormat as PCMAudioFormat)));
             return true;
             }
         /// <summary>

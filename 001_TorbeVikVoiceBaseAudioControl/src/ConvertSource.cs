@@ -16,7 +16,7 @@ namespace TorbeVik.Voice.Base.AudioControl
             this.OutFormat = OutFormat;
 
             Converter = null;
-            Buffer = new byte[OutFormat.AtomBytes * 3];
+            Buffer = new byte[OutFormat.AtomBytes];
         }
 
         public int GetAudioDataLen()
@@ -52,7 +52,10 @@ namespace TorbeVik.Voice.Base.AudioControl
 
             int OutputSize;
             byte[] OrigBuffer = Atom.GetData();
-            Converter.Convert(OrigBuffer, OrigBuffer.Length, Buffer, out OutputSize);
+            if (!Converter.Convert(OrigBuffer, OrigBuffer.Length, Buffer, out OutputSize))
+                OutputSize = 0;
+            // A short or failed conversion leaves silence after the converted bytes.
+            Array.Clear(Buffer, OutputSize, Buffer.Length - OutputSize);
 
             // Buffer is reused by every call, so each result gets its own copy.
             return new AudioAtom((byte[])Buffer.Clone(), OutFormat);
