@@ -13,8 +13,9 @@ namespace Examples
             {
                 case "tta": return Tta.Run(args);
                 case "convert": return Convert.Run(args);
+                case "hid": return Hid.Run(args);
                 default:
-                    Console.Error.WriteLine("usage: Examples.exe tta|convert ...");
+                    Console.Error.WriteLine("usage: Examples.exe tta|convert|hid ...");
                     return 2;
             }
         }

@@ -1,0 +1,10 @@
+namespace TorbeVik.Voice.ValdaTo.ThemeSelector
+{
+    /// <summary>
+    /// Which look the application's dialogs take.
+    /// </summary>
+    public enum AuthType
+    {
+        Default
+    }
+}
