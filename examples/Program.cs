@@ -14,8 +14,9 @@ namespace Examples
                 case "tta": return Tta.Run(args);
                 case "convert": return Convert.Run(args);
                 case "hid": return Hid.Run(args);
+                case "cloud": return Cloud.Run(args);
                 default:
-                    Console.Error.WriteLine("usage: Examples.exe tta|convert|hid ...");
+                    Console.Error.WriteLine("usage: Examples.exe tta|convert|hid|cloud ...");
                     return 2;
             }
         }
