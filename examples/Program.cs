@@ -15,8 +15,9 @@ namespace Examples
                 case "convert": return Convert.Run(args);
                 case "hid": return Hid.Run(args);
                 case "cloud": return Cloud.Run(args);
+                case "platform": return Platform.Run(args);
                 default:
-                    Console.Error.WriteLine("usage: Examples.exe tta|convert|hid|cloud ...");
+                    Console.Error.WriteLine("usage: Examples.exe tta|convert|hid|cloud|platform ...");
                     return 2;
             }
         }

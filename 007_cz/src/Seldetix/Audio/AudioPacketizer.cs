@@ -60,10 +60,9 @@ namespace Seldetix.Audio
         /// <returns>Task that will result in a next non-empty event or null when there is nothing more to read</returns>
         public Task<Events> GetNextAsync(CancellationToken cancellationToken = default)
         {
-            // Order matters: a crash is reported before end-of-stream, and end-of-stream before
-            // trying the queue.
+            // A crash is reported before the queue is tried; TryGetNext gives the end of the
+            // stream (null) only once the queue is empty.
             if (IsCrashed) return Task.FromException<Events>(Error);
-            if (StreamReadFinished) return Task.FromResult<Events>(null);
 
             if (TryGetNext(out Events result)) return Task.FromResult(result);
 

@@ -10,8 +10,6 @@ using System.Threading;
 using System.Threading.Tasks;
 
 using cz.velvolio.proto.auth;
-using cz.velvolio.proto.devices;
-using cz.velvolio.proto.store;
 using Google.Protobuf.WellKnownTypes;
 
 namespace Seldetix.Auth
