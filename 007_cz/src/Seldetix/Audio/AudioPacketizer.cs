@@ -91,6 +91,9 @@ namespace Seldetix.Audio
             }
 
             waitingTasks.TryAdd(tsc, 0);
+            // A result, the end or a crash that came before the waiter was added would never
+            // signal it, so the state is checked once more.
+            if (queue.Count > 0 || StreamReadFinished || IsCrashed) tsc.TrySetResult(true);
             return tsc.Task;
         }
 
