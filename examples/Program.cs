@@ -16,8 +16,9 @@ namespace Examples
                 case "hid": return Hid.Run(args);
                 case "cloud": return Cloud.Run(args);
                 case "platform": return Platform.Run(args);
+                case "transcode": return Transcode.Run(args);
                 default:
-                    Console.Error.WriteLine("usage: Examples.exe tta|convert|hid|cloud|platform ...");
+                    Console.Error.WriteLine("usage: Examples.exe tta|convert|hid|cloud|platform|transcode ...");
                     return 2;
             }
         }

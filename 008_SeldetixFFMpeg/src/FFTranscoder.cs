@@ -129,7 +129,6 @@ namespace Seldetix.FFMpeg
 		{
 			CreateInput();
 			FFExtensions.OrThrow(ffmpeg.avcodec_open2(InContext, InCodec, (AVDictionary**)null), false);
-			SetupInput();
 
 			SetupOutput();
 			FFExtensions.OrThrow(ffmpeg.avcodec_open2(OutContext, OutCodec, null), false);
