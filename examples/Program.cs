@@ -17,8 +17,9 @@ namespace Examples
                 case "cloud": return Cloud.Run(args);
                 case "platform": return Platform.Run(args);
                 case "transcode": return Transcode.Run(args);
+                case "remoting": return Remoting.Run(args);
                 default:
-                    Console.Error.WriteLine("usage: Examples.exe tta|convert|hid|cloud|platform|transcode ...");
+                    Console.Error.WriteLine("usage: Examples.exe tta|convert|hid|cloud|platform|transcode|remoting ...");
                     return 2;
             }
         }
