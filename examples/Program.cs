@@ -18,8 +18,9 @@ namespace Examples
                 case "platform": return Platform.Run(args);
                 case "transcode": return Transcode.Run(args);
                 case "remoting": return Remoting.Run(args);
+                case "phonetics": return Phonetics.Run(args);
                 default:
-                    Console.Error.WriteLine("usage: Examples.exe tta|convert|hid|cloud|platform|transcode|remoting ...");
+                    Console.Error.WriteLine("usage: Examples.exe tta|convert|hid|cloud|platform|transcode|remoting|phonetics ...");
                     return 2;
             }
         }

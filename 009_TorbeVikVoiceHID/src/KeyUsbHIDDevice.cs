@@ -71,11 +71,9 @@ namespace TorbeVik.Voice.HID
         public override bool Initialize()
         {
             Deinitialize();
-            Device = HidDevice.Open(HidId);
-            if (Device == null) return false;
             Keys = 0;
-            Device.InputReport += OnReport;
-            return true;
+            Device = HidDevice.Open(HidId, OnReport);
+            return Device != null;
         }
 
         public override void Deinitialize()

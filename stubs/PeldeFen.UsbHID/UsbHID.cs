@@ -40,12 +40,11 @@ namespace PeldeFen.UsbHID
     public enum LedState { Off, On }
 
     /// <summary>
-    /// An open device: InputReport is raised on a reader thread for each report.
+    /// An open device: its input reports go to the handler given to Open, on a reader thread.
     /// </summary>
     public class HidDevice
     {
-        public event Action<byte[]> InputReport;
-
+        private readonly Action<byte[]> InputReport;
         private readonly string path;
         private volatile bool closed;
 
@@ -59,17 +58,18 @@ namespace PeldeFen.UsbHID
         /// <summary>
         /// Null when the device is not present.
         /// </summary>
-        public static HidDevice Open(HidDeviceId Id)
+        public static HidDevice Open(HidDeviceId Id, Action<byte[]> InputReport)
         {
             if (!IsPresent(Id)) return null;
-            var device = new HidDevice(Path.Combine(Folder, Id.FileName));
+            var device = new HidDevice(Path.Combine(Folder, Id.FileName), InputReport);
             new Thread(device.Read) { IsBackground = true }.Start();
             return device;
         }
 
-        private HidDevice(string path)
+        private HidDevice(string path, Action<byte[]> InputReport)
         {
             this.path = path;
+            this.InputReport = InputReport;
         }
 
         public void Close()
@@ -87,7 +87,7 @@ namespace PeldeFen.UsbHID
                     line = line.Trim();
                     if (line == "" || line.StartsWith("#")) continue;
                     byte[] report = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(b => Convert.ToByte(b, 16)).ToArray();
-                    InputReport?.Invoke(report);
+                    InputReport(report);
                 }
         }
     }
