@@ -1,0 +1,117 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using TorbeVik.Voice.Base.Audio;
+using TorbeVik.Voice.Base.AudioControl;
+using TorbeVik.Voice.Base.Binder;
+using Xunit;
+
+namespace Tests.AudioControl
+{
+    /// <summary>
+    /// Recording and playback on the winmm stand-in: capture reads WINMM_CAPTURE_FILE, playback
+    /// writes WINMM_PLAYBACK_FILE.
+    /// </summary>
+    public class DeviceTests : IDisposable
+    {
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "winmm-" + Guid.NewGuid().ToString("N"));
+
+        public DeviceTests()
+        {
+            Directory.CreateDirectory(folder);
+            Environment.SetEnvironmentVariable("WINMM_CAPTURE_DEVICES", "Microphone (USB Audio);SpeechMike III");
+            Environment.SetEnvironmentVariable("WINMM_CAPTURE_FILE", Path.Combine(folder, "in.raw"));
+            Environment.SetEnvironmentVariable("WINMM_PLAYBACK_FILE", Path.Combine(folder, "out.raw"));
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(folder, true);
+        }
+
+        [Fact]
+        public void RecordingDeliversTheCapturedSamplesAndLevels()
+        {
+            byte[] input = Signal.Voice(16000, 1);
+            File.WriteAllBytes(Path.Combine(folder, "in.raw"), input);
+            var recorded = new MemoryStream();
+            int levels = 0;
+            var recorder = new NAudioRecorder(new PCMAudioFormat(1, 16000, 16));
+            recorder.HaveData += (s, e) => { lock (recorded) recorded.Write(e.data, 0, e.size); };
+            recorder.InputLevelChanged += (s, e) => Interlocked.Increment(ref levels);
+
+            Assert.True(recorder.IsAvailable);
+            recorder.Start(1);
+            Thread.Sleep(1300);
+            recorder.Stop();
+
+            byte[] data;
+            lock (recorded) data = recorded.ToArray();
+            Assert.True(data.Length >= input.Length, data.Length.ToString());
+            Assert.Equal(input, data.Take(input.Length));
+            Assert.InRange(levels, 8, 16);
+        }
+
+        private static BasicAudioAtomManager Dictation(byte[] pcm)
+        {
+            var format = new PCMAudioFormat(1, 16000, 16);
+            var dictation = new BasicAudioAtomManager();
+            dictation.AddPart(Enumerable.Range(0, pcm.Length / 320).Select(i => new AudioAtom(pcm.Skip(i * 320).Take(320).ToArray(), format)).ToList());
+            return dictation;
+        }
+
+        private static void WaitUntil(Func<bool> done, int seconds)
+        {
+            for (int i = 0; i < seconds * 50 && !done(); i++) Thread.Sleep(20);
+        }
+
+        [Fact]
+        public void PlaybackWritesTheDictationFromItsStartFrameAndFinishes()
+        {
+            byte[] pcm = Signal.Voice(16000, 1);
+            var player = new NAudioPlayer(Dictation(pcm), null);
+            int finished = 0, changes = 0;
+            player.PlayingFinished += (s, e) => Interlocked.Increment(ref finished);
+            player.PlayingChanged += (s, e) => Interlocked.Increment(ref changes);
+
+            Assert.True(player.StartPlayingFrom(0));
+            Assert.True(player.IsPlaying);
+            WaitUntil(() => finished > 0, 5);
+
+            Assert.Equal(1, finished);
+            int skipped = player.Settings.PocetBufferu * 320;
+            byte[] played = File.ReadAllBytes(Path.Combine(folder, "out.raw"));
+            Assert.Equal(pcm.Skip(skipped), played.Take(pcm.Length - skipped));
+            Assert.InRange(player.PlayedFrame, 100 - 31, 100);
+            Assert.False(player.IsPlaying);
+            Assert.True(player.IsPlayingFinished);
+            Assert.Equal(2, changes);
+        }
+
+        [Fact]
+        public void SpeedSettingsChangeRateOrTempo()
+        {
+            byte[] pcm = Signal.Voice(16000, 2);
+            var player = new NAudioPlayer(Dictation(pcm), new PlayerSettings { ZachovaniTonuHlasu = false });
+            player.CurrentSpeedSetting = 3;
+            var watch = System.Diagnostics.Stopwatch.StartNew();
+            player.StartPlayingFrom(0);
+            WaitUntil(() => player.IsPlayingFinished || !player.IsPlaying || player.PlayedFrame >= 190, 5);
+            Assert.InRange(watch.ElapsedMilliseconds, 500, 1600);
+            player.StopPlaying();
+
+            File.Delete(Path.Combine(folder, "out.raw"));
+            player = new NAudioPlayer(Dictation(pcm), new PlayerSettings { ZachovaniTonuHlasu = true });
+            player.CurrentSpeedSetting = 3;
+            int finished = 0;
+            player.PlayingFinished += (s, e) => Interlocked.Increment(ref finished);
+            player.StartPlayingFrom(0);
+            WaitUntil(() => finished > 0, 5);
+            player.StopPlaying();
+            int played = (int)new FileInfo(Path.Combine(folder, "out.raw")).Length;
+            Assert.InRange(played, (pcm.Length - 60 * 320) / 2 - 6400, (pcm.Length - 60 * 320) / 2 + 6400);
+        }
+    }
+}
