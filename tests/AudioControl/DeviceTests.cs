@@ -113,5 +113,36 @@ namespace Tests.AudioControl
             int played = (int)new FileInfo(Path.Combine(folder, "out.raw")).Length;
             Assert.InRange(played, (pcm.Length - 60 * 320) / 2 - 6400, (pcm.Length - 60 * 320) / 2 + 6400);
         }
+
+        [Fact]
+        public void DeviceListNamesTheCaptureDevicesAndPicksTheBest()
+        {
+            Environment.SetEnvironmentVariable("WINMM_CAPTURE_DEVICES", "Microphone (USB Audio);SpeechMike III;Line In (Rear Panel Connector Jack 2)");
+            var defaults = new RecorderDefaults();
+            defaults.Defaults["speechmike"] = new RecorderDefault { LocName = "", Volume = 80 };
+            var devices = new InputDevices(defaults);
+            var plain = new InputDevices(new RecorderDefaults());
+
+            devices.ReloadPresentDevices();
+            plain.ReloadPresentDevices();
+
+            Assert.Equal(3, devices.Count);
+            Assert.Equal("USB microphone", devices[0].LocName);
+            Assert.Equal(80, devices["SpeechMike III"].DefVolume);
+            Assert.Equal("SpeechMike", devices[1].LocName);
+            Assert.Equal("line in (rear panel connector j", devices[2].ProductName);
+            Assert.Equal(InputDeviceType.NotSupported, devices[2].Type);
+            Assert.Equal("Line in (rear panel connector j...)", devices[2].LocName);
+            Assert.Null(devices[3]);
+
+            Assert.Equal(2, devices.FindBestDevice("Line In (Rear Panel Connector J", out var best));
+            Assert.Equal(BestDeviceResult.Selected, best);
+            Assert.Equal(1, devices.FindBestDevice("Headset", out best));
+            Assert.Equal(BestDeviceResult.Supported, best);
+            Assert.Equal(0, plain.FindBestDevice("Headset", out best));
+            Assert.Equal(BestDeviceResult.Unsupported, best);
+            Assert.Equal(-1, plain.FindBestDevice(null, out best));
+            Assert.Equal(BestDeviceResult.None, best);
+        }
     }
 }
