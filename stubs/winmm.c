@@ -4,7 +4,7 @@
  * PCM (a WAV header is skipped) from the file named by WINMM_CAPTURE_FILE in real time, and
  * silence after its end. One playback device writes what is played to the file named by
  * WINMM_PLAYBACK_FILE (raw PCM), in real time. The mixer holds each capture device's volume and
- * mute. Devices are opened with CALLBACK_EVENT: a finished WAVEHDR is marked done and the event is
+ * mute: one microphone line per capture device with a volume and a mute control. Devices are opened with CALLBACK_EVENT: a finished WAVEHDR is marked done and the event is
  * signalled through the Mono runtime hosting the program. */
 #include <dlfcn.h>
 #include <pthread.h>
@@ -273,3 +273,88 @@ int waveOutPause(device *d) { if (d) d->paused = 1; return d ? MMSYSERR_NOERROR 
 int waveOutRestart(device *d) { if (d) d->paused = 0; return d ? MMSYSERR_NOERROR : MMSYSERR_INVALHANDLE; }
 int waveOutReset(device *d) { return reset(d); }
 int waveOutClose(device *d) { return close_device(d); }
+
+/* ---- mixer: per capture device, a microphone line with volume (ID 1) and mute (ID 2) ---- */
+
+enum { MIXER_OBJECTF_HANDLE = (int)0x80000000, MIXER_GETLINECONTROLSF_ONEBYID = 1 };
+enum { CONTROL_VOLUME = 0x50030001, CONTROL_MUTE = 0x20010002, COMPONENT_SRC_MICROPHONE = 0x1003 };
+
+static uint32_t mixer_volume[16] = { [0 ... 15] = 0xFFFF };
+static uint32_t mixer_mute[16];
+
+/* The capture device a mixer call names, by handle or by number; -1 for none. */
+static int mixer_device(intptr_t object, int flags)
+{
+    int index = (flags & MIXER_OBJECTF_HANDLE) ? (object ? ((device *)object)->index : -1) : (int)object;
+    return index >= 0 && index < capture_count() && index < 16 ? index : -1;
+}
+
+int mixerGetLineInfo(intptr_t object, uint8_t *line, int flags)
+{
+    int index = mixer_device(object, flags);
+    if (index < 0)
+        return MMSYSERR_INVALHANDLE;
+    memset(line + 4, 0, 168);
+    *(int32_t *)(line + 12) = index;                    /* dwLineID */
+    *(int32_t *)(line + 16) = 1;                        /* fdwLine: active */
+    *(int32_t *)(line + 28) = COMPONENT_SRC_MICROPHONE; /* dwComponentType */
+    *(int32_t *)(line + 32) = 1;                        /* cChannels */
+    *(int32_t *)(line + 40) = 2;                        /* cControls */
+    strcpy((char *)line + 44, "Mic");
+    capture_name(index, (char *)line + 60, 64);
+    capture_name(index, (char *)line + 140, 32);
+    return MMSYSERR_NOERROR;
+}
+
+/* MIXERCONTROL, 148 bytes with 8-bit names. */
+static void describe_control(uint8_t *control, int id)
+{
+    memset(control, 0, 148);
+    *(uint32_t *)control = 148;
+    *(int32_t *)(control + 4) = id;
+    *(uint32_t *)(control + 8) = id == 1 ? CONTROL_VOLUME : CONTROL_MUTE;
+    strcpy((char *)control + 20, id == 1 ? "Volume" : "Mute");
+    strcpy((char *)control + 36, id == 1 ? "Microphone Volume" : "Microphone Mute");
+    *(uint32_t *)(control + 104) = id == 1 ? 0xFFFF : 1;  /* Bounds: maximum */
+    *(uint32_t *)(control + 124) = id == 1 ? 0xFFFF : 0;  /* Metrics: steps */
+}
+
+/* MIXERLINECONTROLS: cbStruct, dwLineID, dwControlID, cControls, cbmxctrl, pamxctrl. */
+int mixerGetLineControls(intptr_t object, uint8_t *controls, int flags)
+{
+    if (mixer_device(object, flags) < 0)
+        return MMSYSERR_INVALHANDLE;
+    uint8_t *array = *(uint8_t **)(controls + 20);
+    int size = *(int32_t *)(controls + 16);
+    if ((flags & 0xF) == MIXER_GETLINECONTROLSF_ONEBYID) {
+        int id = *(int32_t *)(controls + 8);
+        if (id != 1 && id != 2)
+            return MMSYSERR_INVALPARAM;
+        describe_control(array, id);
+    } else {
+        describe_control(array, 1);
+        describe_control(array + size, 2);
+    }
+    return MMSYSERR_NOERROR;
+}
+
+/* MIXERCONTROLDETAILS: cbStruct, dwControlID, cChannels, cMultipleItems, cbDetails, paDetails. */
+static int control_details(intptr_t object, uint8_t *details, int flags, int set)
+{
+    int index = mixer_device(object, flags);
+    if (index < 0)
+        return MMSYSERR_INVALHANDLE;
+    int id = *(int32_t *)(details + 4);
+    uint32_t *value = *(uint32_t **)(details + 24);
+    uint32_t *state = id == 1 ? &mixer_volume[index] : id == 2 ? &mixer_mute[index] : NULL;
+    if (state == NULL)
+        return MMSYSERR_INVALPARAM;
+    if (set)
+        *state = *value;
+    else
+        *value = *state;
+    return MMSYSERR_NOERROR;
+}
+
+int mixerGetControlDetails(intptr_t object, uint8_t *details, int flags) { return control_details(object, details, flags, 0); }
+int mixerSetControlDetails(intptr_t object, uint8_t *details, int flags) { return control_details(object, details, flags, 1); }

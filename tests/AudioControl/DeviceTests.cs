@@ -54,6 +54,24 @@ namespace Tests.AudioControl
             Assert.InRange(levels, 8, 16);
         }
 
+        [Fact]
+        public void MicrophoneLevelAndMuteGoThroughTheMixer()
+        {
+            File.WriteAllBytes(Path.Combine(folder, "in.raw"), new byte[3200]);
+            var recorder = new NAudioRecorder(new PCMAudioFormat(1, 16000, 16));
+            recorder.Start(0);
+            recorder.MicrophoneLevel = 40;
+            recorder.Mute = true;
+            Assert.True(recorder.Mute);
+
+            var line = new NAudio.Mixer.MixerLine((IntPtr)0, 0, NAudio.Mixer.MixerFlags.WaveIn);
+            Assert.InRange(line.Controls.OfType<NAudio.Mixer.UnsignedMixerControl>().Single().Percent, 39.9, 40.1);
+            Assert.True(line.Controls.OfType<NAudio.Mixer.BooleanMixerControl>().Single().Value);
+
+            recorder.Stop();
+            Assert.False(line.Controls.OfType<NAudio.Mixer.BooleanMixerControl>().Single().Value);
+        }
+
         private static BasicAudioAtomManager Dictation(byte[] pcm)
         {
             var format = new PCMAudioFormat(1, 16000, 16);
