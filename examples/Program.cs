@@ -19,8 +19,11 @@ namespace Examples
                 case "transcode": return Transcode.Run(args);
                 case "remoting": return Remoting.Run(args);
                 case "phonetics": return Phonetics.Run(args);
+                case "record": return Audio.Record(args);
+                case "play": return Audio.Play(args);
+                case "devices": return Audio.Devices(args);
                 default:
-                    Console.Error.WriteLine("usage: Examples.exe tta|convert|hid|cloud|platform|transcode|remoting|phonetics ...");
+                    Console.Error.WriteLine("usage: Examples.exe tta|convert|hid|cloud|platform|transcode|remoting|phonetics|record|play|devices ...");
                     return 2;
             }
         }

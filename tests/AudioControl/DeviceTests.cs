@@ -162,5 +162,23 @@ namespace Tests.AudioControl
             Assert.Equal(-1, plain.FindBestDevice(null, out best));
             Assert.Equal(BestDeviceResult.None, best);
         }
+
+        [Fact]
+        public void SeekingRestartsAtTheFrameWithinTheDictation()
+        {
+            var player = new NAudioPlayer(Dictation(Signal.Voice(16000, 3)), new PlayerSettings { SeekStep = 100 });
+            player.StartPlayingFrom(0);
+            Thread.Sleep(300);
+
+            player.SeekTo(200);
+            Assert.True(player.IsPlaying);
+            // Playback restarts PocetBufferu frames after the frame sought, as CreateWaveOut shifts it.
+            int at = player.PlayedFrame;
+            Assert.InRange(at, 200, 200 + player.Settings.PocetBufferu + 15);
+            Assert.InRange(player.SeekBackwardFrame, at - 100, at - 100 + 10);
+            Assert.Equal(300, player.SeekForwardFrame);
+            player.StopPlaying();
+            Assert.False(player.IsPlaying);
+        }
     }
 }
