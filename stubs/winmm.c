@@ -57,11 +57,14 @@ static void attach(void)
     }
 }
 
-/* Only from the device's own thread: the runtime's API cannot be entered from a P/Invoke. */
+/* Only from the device's own thread: the runtime's API cannot be entered from a P/Invoke. The
+ * thread is attached just for the call, so an idle device never keeps the process from ending. */
 static void signal_event(void *event)
 {
     void *args[1] = { &event };
+    attach();
     mono_runtime_invoke_p(set_event, NULL, args, NULL);
+    mono_thread_detach_p(mono_thread_current_p());
 }
 
 /* ---- a device: a queue of headers worked through by its own thread in real time ---- */
@@ -87,7 +90,6 @@ static double now(void)
 static void *work(void *arg)
 {
     device *d = arg;
-    attach();
     double clock = now();
     for (;;) {
         pthread_mutex_lock(&d->lock);
@@ -129,7 +131,6 @@ static void *work(void *arg)
         pthread_mutex_unlock(&d->lock);
         signal_event(d->event);
     }
-    mono_thread_detach_p(mono_thread_current_p());
     return NULL;
 }
 

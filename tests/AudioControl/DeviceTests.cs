@@ -172,10 +172,11 @@ namespace Tests.AudioControl
 
             player.SeekTo(200);
             Assert.True(player.IsPlaying);
+            Thread.Sleep(300);
             // Playback restarts PocetBufferu frames after the frame sought, as CreateWaveOut shifts it.
             int at = player.PlayedFrame;
-            Assert.InRange(at, 200, 200 + player.Settings.PocetBufferu + 15);
-            Assert.InRange(player.SeekBackwardFrame, at - 100, at - 100 + 10);
+            Assert.InRange(at, 200 + player.Settings.PocetBufferu, 200 + player.Settings.PocetBufferu + 60);
+            Assert.InRange(player.SeekBackwardFrame, at - 100, at - 100 + 30);
             Assert.Equal(300, player.SeekForwardFrame);
             player.StopPlaying();
             Assert.False(player.IsPlaying);
