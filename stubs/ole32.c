@@ -6,6 +6,7 @@
 #include <stdint.h>
 #include <stdlib.h>
 #include <string.h>
+#include "capture_devices.h"
 
 typedef struct { uint32_t a; uint16_t b, c; uint8_t d[8]; } GUID;
 typedef struct { void **vtbl; int index; } object;
@@ -26,32 +27,22 @@ enum { MAX_DEVICES = 16, VT_LPWSTR = 31 };
 
 static int device_count(void)
 {
-    const char *names = getenv("WINMM_CAPTURE_DEVICES");
-    if (names == NULL || *names == 0)
-        return 0;
-    int n = 1;
-    for (; *names; names++)
-        n += *names == ';';
+    int n = capture_count();
     return n < MAX_DEVICES ? n : MAX_DEVICES;
 }
 
 /* The UTF-16 friendly name of device index, allocated with malloc (freed by CoTaskMemFree). */
 static uint16_t *device_name(int index)
 {
-    const char *names = getenv("WINMM_CAPTURE_DEVICES");
-    for (; index > 0 && names; index--) {
-        names = strchr(names, ';');
-        if (names) names++;
-    }
-    size_t n = 0;
-    while (names && names[n] && names[n] != ';')
-        n++;
+    char utf8[256];
+    capture_name(index, utf8, sizeof utf8);
+    size_t n = strlen(utf8);
     uint16_t *name = calloc(n + 1, sizeof(uint16_t));
     for (size_t i = 0, o = 0; i < n; o++) {
-        unsigned char c = names[i];
+        unsigned char c = utf8[i];
         if (c < 0x80) { name[o] = c; i += 1; }
-        else if (c < 0xE0) { name[o] = (c & 0x1F) << 6 | (names[i + 1] & 0x3F); i += 2; }
-        else { name[o] = (c & 0x0F) << 12 | (names[i + 1] & 0x3F) << 6 | (names[i + 2] & 0x3F); i += 3; }
+        else if (c < 0xE0) { name[o] = (c & 0x1F) << 6 | (utf8[i + 1] & 0x3F); i += 2; }
+        else { name[o] = (c & 0x0F) << 12 | (utf8[i + 1] & 0x3F) << 6 | (utf8[i + 2] & 0x3F); i += 3; }
     }
     return name;
 }

@@ -14,6 +14,7 @@
 #include <string.h>
 #include <time.h>
 #include <unistd.h>
+#include "capture_devices.h"
 
 enum { WHDR_DONE = 1, WHDR_PREPARED = 2, WHDR_INQUEUE = 16 };
 enum { MMSYSERR_NOERROR = 0, MMSYSERR_BADDEVICEID = 2, MMSYSERR_INVALHANDLE = 5, MMSYSERR_INVALPARAM = 11 };
@@ -202,31 +203,6 @@ static int prepare(WAVEHDR *h) { h->flags |= WHDR_PREPARED; return MMSYSERR_NOER
 static int unprepare(WAVEHDR *h) { h->flags &= ~WHDR_PREPARED; return MMSYSERR_NOERROR; }
 
 /* ---- capture ---- */
-
-static int capture_count(void)
-{
-    const char *names = getenv("WINMM_CAPTURE_DEVICES");
-    if (names == NULL || *names == 0)
-        return 0;
-    int n = 1;
-    for (; *names; names++)
-        n += *names == ';';
-    return n;
-}
-
-/* The name of capture device index, at most size - 1 bytes. */
-static void capture_name(int index, char *name, int size)
-{
-    const char *names = getenv("WINMM_CAPTURE_DEVICES");
-    for (; index > 0 && names; index--) {
-        names = strchr(names, ';');
-        if (names) names++;
-    }
-    int n = 0;
-    for (; names && names[n] && names[n] != ';' && n < size - 1; n++)
-        name[n] = names[n];
-    name[n] = 0;
-}
 
 int waveInGetNumDevs(void) { return capture_count(); }
 
