@@ -140,6 +140,8 @@ namespace Seldetix.FFMpeg
 			int i = 0;
 			int reterr = 0;
 			int encerr = 0;
+			// Samples already in ResampledFrame, waiting for the rest of an encoder frame.
+			int filled = 0;
 			AVPacket* inpacket = ffmpeg.av_packet_alloc();
 			AVPacket* outpacket = ffmpeg.av_packet_alloc();
 			try
@@ -175,10 +177,23 @@ namespace Seldetix.FFMpeg
 						// samples, measured at the output rate.
 						do
 						{
+							// Converts into the part of the encoder frame (mono, 16-bit) not filled
+							// yet: swr_convert_frame takes nb_samples as its room and sets it to the
+							// number it wrote.
+							ResampledFrame->extended_data[0] += filled * sizeof(short);
+							ResampledFrame->nb_samples = OutContext->frame_size - filled;
 							FFExtensions.OrThrow(ffmpeg.swr_convert_frame(Resampler, ResampledFrame, frame), false);
+							ResampledFrame->extended_data[0] -= filled * sizeof(short);
+							ResampledFrame->nb_samples += filled;
+							filled = ResampledFrame->nb_samples;
 							// Later passes only drain buffered output, so the same input is not
 							// converted twice.
 							frame = null;
+							// Only a whole encoder frame goes on, or at the end of the input what
+							// is left.
+							if (filled < OutContext->frame_size && reterr != ffmpeg.AVERROR_EOF)
+								break;
+							filled = 0;
 							// Timestamps count samples. After frames of 960 and 960 samples, the
 							// next pts is 1920.
 							ResampledFrame->pts = SamplesWritten;

@@ -71,8 +71,9 @@ namespace FFmpeg.AutoGen
     }
 
     [StructLayout(LayoutKind.Explicit)]
-    public struct AVFrame
+    public unsafe struct AVFrame
     {
+        [FieldOffset(96)] public byte** extended_data;
         [FieldOffset(112)] public int nb_samples;
         [FieldOffset(116)] public int format;
         [FieldOffset(136)] public long pts;

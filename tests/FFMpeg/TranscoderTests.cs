@@ -52,6 +52,17 @@ namespace Tests.FFMpeg
         }
 
         [Fact]
+        public void InputStartingWithAShortFrameDecodesToItsLength()
+        {
+            // 1 s of 16 kHz MP3, whose first decoded frame is short (the encoder's delay is cut).
+            var (opus, _) = Transcode(File.ReadAllBytes(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FFMpeg", "tone.mp3")));
+
+            // Decoding the output again counts the audio it holds.
+            var (_, decoded) = Transcode(opus);
+            Assert.InRange(decoded, 48000 - 960, 48000 + 960);
+        }
+
+        [Fact]
         public void LogLinesReachTheCallbackAtTheChosenLevel()
         {
             var lines = new List<string>();
