@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -155,6 +156,39 @@ namespace Tests.HID
             Assert.False(pedal.IsDevicePresent);
             Assert.Equal(new[] { "P_BUTTON", "R_BUTTON" }, pedal.Actions);
             Assert.Equal("ND_RecogStart", pedal.DefaultMapping["P_BUTTON"]);
+        }
+
+        [Fact]
+        public void SerialPedalPressAndReleaseArriveUntilDeinitialized()
+        {
+            // The port is one end of a pseudo-terminal pair; the preloaded pedal stand-in
+            // (stubs/serialpedal.c) gives it modem lines and reads the pedal from this file.
+            string port = Path.Combine(folder, "pedal"), pedalFile = Path.Combine(folder, "pedal.state");
+            File.WriteAllText(pedalFile, "0");
+            Environment.SetEnvironmentVariable("SERIALPEDAL_FILE", pedalFile);
+            var socat = Process.Start(new ProcessStartInfo("socat", $"pty,raw,echo=0,link={port} pty,raw,echo=0,link={port}.other") { UseShellExecute = false });
+            try
+            {
+                for (int i = 0; i < 200 && !File.Exists(port); i++) Thread.Sleep(10);
+                var pedal = new FootHIDDeviceSerialRTSCTS(Record, AuthType.Default);
+                pedal.LoadConfig(port);
+                Assert.True(pedal.Initialize());
+
+                File.WriteAllText(pedalFile, "1");
+                for (int i = 0; i < 200 && events.Count < 1; i++) Thread.Sleep(10);
+                File.WriteAllText(pedalFile, "0");
+                for (int i = 0; i < 200 && events.Count < 2; i++) Thread.Sleep(10);
+                pedal.Deinitialize();
+                File.WriteAllText(pedalFile, "1");
+                Thread.Sleep(200);
+
+                Assert.Equal(new[] { "P_BUTTON", "R_BUTTON" }, events);
+                Assert.False(pedal.IsDevicePresent);
+            }
+            finally
+            {
+                socat.Kill();
+            }
         }
     }
 }
