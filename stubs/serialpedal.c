@@ -19,10 +19,10 @@ static int pressed(void)
 {
     const char *path = getenv("SERIALPEDAL_FILE");
     FILE *state = path ? fopen(path, "r") : NULL;
-    int pressed = state != NULL && fgetc(state) == '1';
+    int down = state != NULL && fgetc(state) == '1';
     if (state)
         fclose(state);
-    return pressed;
+    return down;
 }
 
 int ioctl(int fd, unsigned long request, ...)
