@@ -38,7 +38,7 @@ namespace TorbeVik.Voice.Base.AudioControl
             public const int FailedToDeinitializeResampler = 11;
             public const int FailedToDeinitializeSpeexComp = 12;
             public const int FailedToDeinitializeSpeexDecomp = 13;
-            public const int InvalidInputFormat = 13;
+            public const int InvalidInputFormat = 14;
             }
         protected string lasterror = "";
         protected int ResamplingQuality = 3; 

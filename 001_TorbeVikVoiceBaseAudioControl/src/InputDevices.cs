@@ -46,7 +46,9 @@ namespace TorbeVik.Voice.Base.AudioControl
                 {
                 string cappuredDeviceName = device.FriendlyName.ToLower();
                 cappuredDevices.Add(cappuredDeviceName);
+                device.Dispose();
                 }
+            deviceEnum.Dispose();
 
             List<InDevice> wDevices = new List<InDevice>();
             int count = WaveInterop.waveInGetNumDevs(); 

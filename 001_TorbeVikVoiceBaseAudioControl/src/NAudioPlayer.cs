@@ -231,17 +231,17 @@ namespace TorbeVik.Voice.Base.AudioControl
             {
                 waveOut = new WaveOutEvent();
                 waveOut.NumberOfBuffers = 2;
-                // Latency is PocetBufferu times 10 ms, split over two buffers. For example, 20
-                // gives 200 ms.
-                waveOut.DesiredLatency = this.Settings.PocetBufferu * 10;
+                // Latency is the buffer count (PocetBufferu, at least 10) times 10 ms, split over
+                // two buffers. For example, 20 gives 200 ms.
+                waveOut.DesiredLatency = this.pocetbufferu * 10;
                 //enevt zůstane aktivní :-/
                 waveOut.PlaybackStopped += new EventHandler<StoppedEventArgs>(waveOut_PlaybackStopped);
             }
 
-            // The start index is shifted ahead by PocetBufferu divided by the time factor and
+            // The start index is shifted ahead by the buffer count divided by the time factor and
             // truncated. For example, Idx 100 and PocetBufferu 20 give 140 at factor 0.5 and 110
             // at factor 2.0.
-            int srcIdx = (int)(Idx + this.Settings.PocetBufferu / TimeFactor);
+            int srcIdx = (int)(Idx + this.pocetbufferu / TimeFactor);
 
             if (Method == PlayMethod.Normal)
             {

@@ -125,6 +125,10 @@ namespace TorbeVik.Voice.Base.AudioControl
         public void Start(int DeviceNumber)
         {
             deviceNum = DeviceNumber;
+            // A running recording is stopped first, restoring its mute state, so the device
+            // starts again with the new number and format.
+            if (isRecording)
+                Stop();
 
             // A Reinit request takes effect on the next Start. The device is torn down and
             // recreated with a fresh DataAvailable subscription, and the level cumulation is

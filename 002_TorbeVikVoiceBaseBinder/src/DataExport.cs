@@ -496,7 +496,7 @@ namespace TorbeVik.Voice.Base.Binder
                 {
                     // Compares against the remaining budget before ReadBytes, so a huge stored
                     // length cannot make the reader allocate past the stream.
-                    if (DataAvailable < dataLength * 2)
+                    if (DataAvailable < (long)dataLength * 2)
                     {
                         ErrorMessage = Resources.Export_ErrorFormat_InsufficientSizeForData;
                         return false;
@@ -1103,8 +1103,6 @@ namespace TorbeVik.Voice.Base.Binder
 
         public bool Load(string FileName, out string ErrorMessage, ProgressInfo ProgressInfo)
         {
-            MetaInfo = null;
-
             bool cancelled;
             ProgressInfo.Progress(0, null, false, out cancelled);
             if (cancelled)

@@ -66,7 +66,7 @@ public class TTALoader : TTAHeader
 
         // Fixed part: 4-byte magic, 6 ints (24 bytes) and the 4-byte "DATA" mark, 32 in all. This
         // counter tracks the absolute offset the file must reach.
-        int RequiredFileSize = 32;
+        long RequiredFileSize = 32;
         //načtení hlavičky; případně nastavení chybové hlášky
         if (R.BaseStream.Length < RequiredFileSize)
         {
@@ -355,7 +355,7 @@ public class TTALoader : TTAHeader
             }
             R.ReadBytes(BytesRemaining);
         }
-        Info.DataStart = RequiredFileSize;
+        Info.DataStart = (int)RequiredFileSize;
         if ((Info.VerzeSouboru & 0x20) == 0x20)
             for (int i = 0; i < Info.StreamCount; i++)
             {

@@ -120,6 +120,8 @@ namespace TorbeVik.Voice.HID
 
 		private void Window_Closing(object sender, CancelEventArgs e)
 		{
+			// Stop the signal refresh started on load
+			InfoTimer.Stop();
 			// Disconnect the test
 			if (Test.IsOpen) Test.Close();
 		}

@@ -191,12 +191,17 @@ namespace TorbeVik.Voice.HID
 		{
 			while (!ReaderQuitting)
 			{
-				// Do the check
-				if (Port != null && Port.IsOpen)
+				// Do the check, on this reader's own reference, as Deinitialize may clear Port
+				SerialPort port = Port;
+				if (port != null && port.IsOpen)
 				{
 					// Port can be closed by Deinitialize between the checks above and this read; a
-					// closed port here can throw.
-					if (Port.CtsHolding)
+					// closed port throws, and the state then stays as it was.
+					bool Signal;
+					try { Signal = port.CtsHolding; }
+					catch (InvalidOperationException) { Signal = Pressed; }
+					catch (System.IO.IOException) { Signal = Pressed; }
+					if (Signal)
 					{
 						// Signal is active. Currently is it pressed?
 						if (!Pressed)

@@ -42,6 +42,7 @@ namespace TorbeVik.Voice.ValdaToRemoting
             try
             {
                 TcpChannel channel = new TcpChannel(properties, null, serverProvider);
+                ChannelServices.RegisterChannel(channel, false);
                 // Expose an object for remote calls.
                 RemotingConfiguration.RegisterWellKnownServiceType(typeof(NDRemoting), RemotingName, WellKnownObjectMode.Singleton);
             }

@@ -68,6 +68,8 @@ namespace Tests.AudioControl
             Assert.InRange(line.Controls.OfType<NAudio.Mixer.UnsignedMixerControl>().Single().Percent, 39.9, 40.1);
             Assert.True(line.Controls.OfType<NAudio.Mixer.BooleanMixerControl>().Single().Value);
 
+            recorder.Start(0);
+            Assert.True(recorder.IsRecording);
             recorder.Stop();
             Assert.False(line.Controls.OfType<NAudio.Mixer.BooleanMixerControl>().Single().Value);
         }

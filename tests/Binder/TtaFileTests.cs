@@ -68,6 +68,9 @@ namespace Tests.Binder
                 Assert.Equal(saved.GetPartAudio(i).SelectMany(a => a.GetData()), loaded.GetPartAudio(i).SelectMany(a => a.GetData()));
             }
             Assert.Equal(saved.MetaInfo, loaded.MetaInfo);
+
+            Assert.False(loaded.Load(file + ".missing", out error, NoProgress));
+            Assert.Equal(saved.MetaInfo, loaded.MetaInfo);
         }
 
         [Fact]
@@ -133,6 +136,10 @@ namespace Tests.Binder
             File.WriteAllBytes(file, good);
             Patch(28, (byte)'X');
             Assert.Equal(Res.Export_ErrorFormat_CheckValue, LoadError());
+
+            File.WriteAllBytes(file, good);
+            Patch(16, BitConverter.GetBytes(int.MaxValue - 8));
+            Assert.Equal(Res.Export_ErrorFormat_InvalidFileSize, LoadError());
         }
 
         [Theory]

@@ -69,8 +69,9 @@ namespace Tests.Platform
             Assert.Equal(url + "/v1/store", auth.GetEndpointAsync().Result);
             Assert.Equal(new[] { "v2t-engine", "g2p" }, auth.GetVELVOLIOStore().Select(t => t.Service));
             var token = auth.GetVELVOLIOTokenAsync("v2t", "vad+v2t", new[] { "cs", "online" }).Result;
-            Assert.Equal(server.TaskTokens.Single(), token.Token);
+            Assert.Equal(server.TaskTokens.First(), token.Token);
             Assert.Equal("p-cs-general", (string)JWT.Payload<JObject>(token.Token)["profile"]);
+            Assert.Equal("p-cs-g2p", (string)JWT.Payload<JObject>(auth.GetVELVOLIOToken("g2p", "g2p", new[] { "cs" }).Token)["profile"]);
             Assert.Equal("abcdefghijklmnopqrstuvwxyz", new string(auth.G2PLanguagesAsync().Result["en"]));
         }
 
@@ -94,6 +95,21 @@ namespace Tests.Platform
 
             Assert.Equal(audio, Read(new StreamPacketizer(new MemoryStream(audio))));
             Assert.Equal(audio, Read(new WebStreamPacketizer(url + "/audio/a.raw")));
+        }
+
+        [Fact]
+        public void PacketizerStoppedOnAFullQueueStartsAgainAndReadsToTheEnd()
+        {
+            var packetizer = new StreamPacketizer(new MemoryStream(Audio(2048 * 40)));
+            var disposed = new StreamPacketizer(new MemoryStream(Audio(2048 * 40)));
+            packetizer.Start();
+            disposed.Start();
+            for (int i = 0; i < 250 && packetizer.QueueSize + disposed.QueueSize < 2 * packetizer.MaxQueuedResults; i++) System.Threading.Thread.Sleep(20);
+            packetizer.Stop();
+            disposed.Dispose();
+
+            Assert.False(packetizer.IsCrashed);
+            Assert.InRange(Read(packetizer).Length, 2048 * 39, 2048 * 40);
         }
 
         [Fact]

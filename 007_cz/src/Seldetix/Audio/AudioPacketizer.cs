@@ -175,6 +175,8 @@ namespace Seldetix.Audio
                         }
                     }
                 }
+                // A wait that Stop or Dispose cancels is no crash.
+                catch (OperationCanceledException) when (Breaker.IsCancellationRequested) { }
                 catch (Exception e)
                 {
                     Error = e;
@@ -207,6 +209,10 @@ namespace Seldetix.Audio
             if (IsCrashed) throw new InvalidOperationException("Cannot re-start crashed packetizer", Error);
 
             if (Running) return;
+            // A thread runs only once, so each start gets a new worker, once the worker of an
+            // earlier start has ended.
+            if (worker.IsAlive) worker.Join();
+            worker = new Thread(work) { Name = worker.Name };
             // A fresh Breaker is created for each start, because a cancelled source cannot be
             // reused.
             Breaker = new CancellationTokenSource();
@@ -258,6 +264,8 @@ namespace Seldetix.Audio
             if (!disposedValue)
             {
                 if (Running) Stop();
+                // The worker ends before the fields that it reads are cleared.
+                if (worker.IsAlive) worker.Join();
 
                 Breaker = null;
                 worker = null;

@@ -19,6 +19,7 @@ namespace Seldetix.Auth
         private readonly string URL = "https://speech-platform.example/";
         private HttpClient client;
         private Task vDetector;
+        private readonly AsyncLocal<bool> detecting = new AsyncLocal<bool>();
         private bool unknownVersion;
 
         public Authentizer(string url, string username, string password, string seldetixVersion = null)
@@ -48,6 +49,7 @@ namespace Seldetix.Auth
                 // returns a non-empty alphabet list it marks the version unknown.
                 vDetector = Task.Run(() =>
                 {
+                    detecting.Value = true;
                     // 1. try the versioned server
                     Version = "1.5.1";
                     if (G2PLanguages()?.Count > 0) return;
@@ -86,6 +88,7 @@ namespace Seldetix.Auth
         private string storeEndpoint;
 
         private VELVOLIOAuthToken VELVOLIOToken;
+        private string VELVOLIOTokenRequest;
         private DateTimeOffset VELVOLIOTokenExpires;
 
         private Dictionary<string, char[]> languages;
@@ -205,8 +208,9 @@ namespace Seldetix.Auth
         {
             await GetVELVOLIOStoreAsync(cancellationToken).ConfigureAwait(continueOnCapturedContext: false);
             // Like the access token, the service token is reused only while more than five minutes
-            // remain.
-            if (VELVOLIOToken != null && DateTimeOffset.Now + TimeSpan.FromMinutes(5) < VELVOLIOTokenExpires)
+            // remain, and only for the same service, label and tags.
+            string request = requiredService + "\n" + requiredLabel + "\n" + string.Join("\n", requiredTags);
+            if (VELVOLIOToken != null && VELVOLIOTokenRequest == request && DateTimeOffset.Now + TimeSpan.FromMinutes(5) < VELVOLIOTokenExpires)
                 return VELVOLIOToken;
 
             // Service is matched by substring. A task qualifies only if one of its profiles
@@ -225,6 +229,7 @@ namespace Seldetix.Auth
 
             var déreźponse = await RequestAuthorized(storeEndpoint + "/velvolio-token", new { profileId = profile.Id, taskLabel = requiredLabel }, cancellationToken).ConfigureAwait(continueOnCapturedContext: false);
 			VELVOLIOToken = new VELVOLIOAuthToken() { Token = déreźponse["velvolioToken"].Value<string>(), TokenType = "velvolio-token" };
+            VELVOLIOTokenRequest = request;
             VELVOLIOTokenExpires = DateTimeOffset.FromUnixTimeSeconds(déreźponse["expiresAt"].Value<int>());
 			return VELVOLIOToken;
         }
@@ -239,6 +244,8 @@ namespace Seldetix.Auth
             // Only a successful result is cached. On failure languages stays null, so the next
             // call tries again.
             if (languages != null) return languages;
+            // A call from outside the detection waits for it, so it asks in the detected layout.
+            if (!detecting.Value && vDetector != null) await vDetector.ConfigureAwait(continueOnCapturedContext: false);
 
             try
             {
