@@ -95,7 +95,7 @@ namespace Seldetix.FFMpeg
 			InContext->channel_layout = 4;
 			// Recomputes channels from the layout, replacing the value set above.
 			InContext->channels = ffmpeg.av_get_channel_layout_nb_channels(4);
-			InContext->time_base = new AVRational() { num = InContext->sample_rate, den = 1 };
+			InContext->time_base = new AVRational() { num = 1, den = InContext->sample_rate };
 		}
 
 		private void CleanupInput()
@@ -216,7 +216,7 @@ namespace Seldetix.FFMpeg
 									{
 										case 0:
 											outpacket->stream_index = OutAVStream->index;
-											ffmpeg.av_write_frame(OutFormatContext, outpacket);
+											FFExtensions.OrThrow(ffmpeg.av_write_frame(OutFormatContext, outpacket), true);
 											continue;
 										case int _ when encerr == ffmpeg.AVERROR(ffmpeg.EAGAIN):
 											encoded = true;
@@ -243,12 +243,12 @@ namespace Seldetix.FFMpeg
 					i++;
 				}
 
-				ffmpeg.av_write_trailer(OutFormatContext);
+				FFExtensions.OrThrow(ffmpeg.av_write_trailer(OutFormatContext), true);
 			}
 			catch
 			{
-				// Any failure ends Transcode without rethrowing and without writing the trailer.
-				return;
+				// Any failure ends Transcode without writing the trailer and goes on to the caller.
+				throw;
 			}
 			finally
 			{

@@ -117,9 +117,11 @@ namespace Seldetix.FFMpeg
                 case PlatformID.Unix:
                 case PlatformID.MacOSX:
                     string currentValue = Environment.GetEnvironmentVariable(LD_LIBRARY_PATH);
-                    // Appends only when the variable already holds a value that does not contain
-                    // the path, so repeated calls add no duplicate entry.
-                    if(!string.IsNullOrWhiteSpace(currentValue) && !currentValue.Contains(path))
+                    // An unset or empty variable gets the path alone; otherwise it is appended
+                    // only when missing, so repeated calls add no duplicate entry.
+                    if (string.IsNullOrWhiteSpace(currentValue))
+                        Environment.SetEnvironmentVariable(LD_LIBRARY_PATH, path);
+                    else if(!currentValue.Contains(path))
                         Environment.SetEnvironmentVariable(LD_LIBRARY_PATH, currentValue + Path.PathSeparator + path);
                     break;
                 default:

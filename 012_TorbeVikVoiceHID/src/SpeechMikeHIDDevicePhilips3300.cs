@@ -112,6 +112,8 @@ namespace TorbeVik.Voice.HID
             DefaultKeyMapping.Add("R_NEWLINE_PRIO", "");
             DefaultKeyMapping.Add("P_INSOVR", "");
             DefaultKeyMapping.Add("R_INSOVR", "");
+            DefaultKeyMapping.Add("P_INSTR", "");
+            DefaultKeyMapping.Add("R_INSTR", "");
             DefaultKeyMapping.Add("P_F1", "");
             DefaultKeyMapping.Add("R_F1", "");
             DefaultKeyMapping.Add("P_F2", "");

@@ -91,6 +91,7 @@ namespace TorbeVik.Voice.HID
             KeyActions.Add((long)SpeechMikeKeysPhilips3010.STOP, "STOP_ON_SLIDE");
             KeyActions.Add((long)SpeechMikeKeysPhilips3010.PLAY, "PLAY_ON_SLIDE");
             KeyActions.Add((long)SpeechMikeKeysPhilips3010.FAST_FORWARD, "FASTFORWARD");
+            KeyActions.Add((long)SpeechMikeKeysPhilips3010.REWIND, "REWIND_ON_SLIDE");
             KeyActions.Add((long)SpeechMikeKeysPhilips3010.TRAIL_PRIORITY, "NEWLINE_PRIO");
             KeyActions.Add((long)SpeechMikeKeysPhilips3010.INS_OVERWRITE, "INSOVR");
             KeyActions.Add((long)SpeechMikeKeysPhilips3010.INS_TEXT, "INSTR");
@@ -112,6 +113,8 @@ namespace TorbeVik.Voice.HID
             DefaultKeyMapping.Add("R_PLAY_ON_SLIDE", "Media_Stop");
             DefaultKeyMapping.Add("P_FASTFORWARD", "Media_FastForward");
             DefaultKeyMapping.Add("R_FASTFORWARD", "");
+            DefaultKeyMapping.Add("P_REWIND_ON_SLIDE", "Media_Rewind");
+            DefaultKeyMapping.Add("R_REWIND_ON_SLIDE", "");
             DefaultKeyMapping.Add("P_NEWLINE_PRIO", "ND_Newline");
             DefaultKeyMapping.Add("R_NEWLINE_PRIO", "");
             DefaultKeyMapping.Add("P_INSOVR", "");

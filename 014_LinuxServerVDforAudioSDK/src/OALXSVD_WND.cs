@@ -425,7 +425,7 @@ namespace LinuxServerVD_for_AudioSDK
                             // and static virtual channel names are limited to seven characters.
                             mHandle = WtsApi32.WTSVirtualChannelOpen(IntPtr.Zero, -1, "olyvc");
                             // Only a positive handle value is taken as an open channel.
-                            if (mHandle.ToInt32() > 0)
+                            if (mHandle.ToInt64() > 0)
                             {
                                 LogTextEvent(richtextbox_console, Color.White, "Virtual channel olyvc opened!");
                                 thread_codes.Start();
@@ -613,6 +613,8 @@ namespace LinuxServerVD_for_AudioSDK
                             codechanged = false;
                         }
                     }
+                    // A failed write takes no code from this poll.
+                    else codechanged = false;
                 }
 
                 if (codechanged == true)

@@ -69,7 +69,7 @@ namespace Obrotro.Cps.Wfapi
 
             if (nResult != 0)
             {
-                throw new ArgumentNullException(
+                throw new IOException(
                     string.Format(CultureInfo.CurrentCulture,
                                    "Failed to open virtual channel, error code {0}",
                                    nResult));
@@ -142,7 +142,7 @@ namespace Obrotro.Cps.Wfapi
         {
             // Two unmanaged slots receive the result pointer and its byte size from the native
             // query.
-            IntPtr pointerResult = Marshal.AllocHGlobal(sizeof(int));
+            IntPtr pointerResult = Marshal.AllocHGlobal(IntPtr.Size);
             IntPtr pointerSize = Marshal.AllocHGlobal(sizeof(int));
 
             int nResult = UnsafeNativeMethods.WFVirtualChannelQuery(

@@ -250,7 +250,7 @@ namespace TorbeVik.Voice.AudioLib
         this.Packet_Write(ref Output, 0, out OutputLen);
       }
       
-      protected int[] bitRate_NB  = new int[] { 250, 2150, 5950,  8000,  8000,  11000, 11000, 15000, 15000, 18200, 24600 };
+      protected int[] bitRate_NB  = new int[] { 2150, 3950, 5950,  8000,  8000,  11000, 11000, 15000, 15000, 18200, 24600 };
       protected int[] bitRate_WB  = new int[] { 3950, 5750, 7750,  9800,  12800, 16800, 20600, 23800, 27800, 34400, 42400 };
       protected int[] bitRate_UWB = new int[] { 4150, 7550, 9550, 11600, 14600, 18600, 22400, 25600, 29600, 36200, 44200 };
       

@@ -110,8 +110,8 @@ namespace TorbeVik.Voice.Update
 
             //spustenie procesu instalacie
             ProcessStartInfo startInfo;
-            // The extension comparison is case-sensitive, so ".MSI" goes to the executable branch.
-            if (Path.GetExtension(updatePath) == ".msi")
+            // The extension is compared ignoring case, so ".MSI" is installed by msiexec too.
+            if (string.Equals(Path.GetExtension(updatePath), ".msi", StringComparison.OrdinalIgnoreCase))
             {
                 startInfo = new ProcessStartInfo("msiexec.exe")
                 {

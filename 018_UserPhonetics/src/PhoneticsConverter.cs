@@ -62,13 +62,13 @@ namespace UserPhonetics
 
         public static string Encode(string languageCode, string val)
         {
-            // A language with no embedded table gives a null converter here.
-            var converter = GetEmbeddedConverter(languageCode);
+            // A language with no embedded table gives a null converter here, and an error.
+            var converter = GetEmbeddedConverter(languageCode) ?? throw new ArgumentException("No phonetics rules for language " + languageCode, nameof(languageCode));
             return converter.Encode(val);
         }
         public static string Decode(string languageCode, string val)
         {
-            var converter = GetEmbeddedConverter(languageCode);
+            var converter = GetEmbeddedConverter(languageCode) ?? throw new ArgumentException("No phonetics rules for language " + languageCode, nameof(languageCode));
             return converter.Decode(val);
         }
 

@@ -150,6 +150,7 @@ namespace TorbeVik.Voice.Base
     /// <summary>
     /// Simple object to store words sent via remoting.
     /// </summary>
+    [Serializable]
     public class WordSimple
     {
         /// <summary>

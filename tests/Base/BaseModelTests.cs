@@ -41,6 +41,12 @@ namespace Tests.Base
 
             Assert.Equal("Hello ", words.ToString());
             Assert.Equal("Hello [stop]", words.ToString(true));
+
+            var stream = new MemoryStream();
+            new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(stream, new WordSimple(WordType.FixText, "Hello ", 10, 42));
+            stream.Position = 0;
+            var sent = (WordSimple)new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Deserialize(stream);
+            Assert.Equal(("Hello ", 10u, 42u), (sent.Text, sent.StartAtom, sent.StopAtom));
         }
 
         [Fact]

@@ -93,6 +93,9 @@ namespace Tests.FFMpeg
             using (var transcoder = new FFTranscoder(new MemoryStream(Encoding.ASCII.GetBytes(new string('x', 5000))), output))
                 Assert.Throws<FFmpegException>(() => transcoder.Transcode());
             Assert.Equal(0, output.Length);
+
+            using (var transcoder = new FFTranscoder(new MemoryStream(Wav(16000, 1.5)), new MemoryStream(new byte[4000])))
+                Assert.Throws<FFmpegException>(() => transcoder.Transcode());
         }
     }
 }

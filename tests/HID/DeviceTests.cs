@@ -99,6 +99,12 @@ namespace Tests.HID
             Assert.Equal(new[] { "P_F2" }, actions);
 
             events.Clear();
+            var slide = new SpeechMikeHIDDevicePhilips4010(Record);
+            actions = Watch(slide, "0911-0C1C-4010.reports", 2, Report(0, 0x10, 0, 0, 0), Report(0, 0, 0, 0, 0));
+            Assert.Equal(new[] { "P_REWIND_ON_SLIDE", "R_REWIND_ON_SLIDE" }, actions);
+            Assert.Equal("Media_Rewind", slide.DefaultMapping["P_REWIND_ON_SLIDE"]);
+
+            events.Clear();
             actions = Watch(new FootHIDDeviceMinozaRS28(Record), "07B4-0218.reports", 2,
                 Report(0, 1, 0, 4),
                 Report(0, 0, 0, 4),

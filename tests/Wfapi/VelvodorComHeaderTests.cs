@@ -16,6 +16,9 @@ namespace Tests.Wfapi
 
             Assert.Equal(data, header.ToByteArray());
             Assert.Equal(0x3433, header.VelvodorClientVersion);
+
+            header.InitByByteArray(new byte[5].Concat(data).ToArray(), 5);
+            Assert.Equal(data, header.ToByteArray());
         }
     }
 }

@@ -383,7 +383,10 @@ namespace Obrotro.Cps.Wfapi.IcaDataTypes
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            // The padding bytes are left out, as in Equals.
+            return BandwidthQuota.GetHashCode() ^
+                   (FlowType.GetHashCode() << 8) ^
+                   Flow.GetHashCode();
         }
 
         public static bool operator ==(VirtualDriverFlow left,

@@ -31,9 +31,9 @@ namespace Obrotro.Cps.Wfapi.VelvodorConnection
 
         public void InitByByteArray(byte[] data, int startIndex)
         {
-            Header.InitByByteArray(data, 0);
-            MaximumDataSize = BitConverter.ToUInt16(data, 48);
-            VelvodorClientVersion = BitConverter.ToUInt16(data, 50);
+            Header.InitByByteArray(data, startIndex);
+            MaximumDataSize = BitConverter.ToUInt16(data, 48 + startIndex);
+            VelvodorClientVersion = BitConverter.ToUInt16(data, 50 + startIndex);
         }
     }
 }
