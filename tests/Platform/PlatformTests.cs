@@ -109,7 +109,7 @@ namespace Tests.Platform
             disposed.Dispose();
 
             Assert.False(packetizer.IsCrashed);
-            Assert.InRange(Read(packetizer).Length, 2048 * 39, 2048 * 40);
+            Assert.Equal(Audio(2048 * 40), Read(packetizer));
         }
 
         [Fact]

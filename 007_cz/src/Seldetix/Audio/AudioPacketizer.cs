@@ -171,7 +171,9 @@ namespace Seldetix.Audio
                         else
                         {
                             fillLock.Reset();
-                            fillLock.Wait(Breaker.Token);
+                            // A stop during the wait keeps the result in hand for the next start.
+                            try { fillLock.Wait(Breaker.Token); }
+                            catch (OperationCanceledException) { queue.Enqueue(result); throw; }
                         }
                     }
                 }
