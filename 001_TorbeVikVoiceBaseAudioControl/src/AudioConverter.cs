@@ -41,7 +41,7 @@ namespace TorbeVik.Voice.Base.AudioControl
             public const int InvalidInputFormat = 14;
             }
         protected string lasterror = "";
-        protected int ResamplingQuality = 3; 
+        protected int ResamplingQuality = DefaultResamplingQuality; 
         public AudioConverter() { }
         /// <summary>
         /// The quality is used only when Init creates a resampler, so it must be chosen before
@@ -164,7 +164,7 @@ namespace TorbeVik.Voice.Base.AudioControl
                 nInDataLen = pInFormat.Bytes2Samples(nInDataLen);
                 // The expected output sample count scales with the rate ratio: 1600 samples at
                 // 16000 Hz to 8000 Hz gives 800. The cast truncates any fraction.
-                int OutDataLenSam = (int)((double)nInDataLen / (double)pInFormat.SampleRate * (double)pOutFormat.SampleRate);
+                int OutDataLenSam = (int)((double)nInDataLen / pInFormat.SampleRate * pOutFormat.SampleRate);
                 // Buffer is kept between calls and only ever grows, so encoding a steady block
                 // size allocates just once. Because it may be larger than this call needs, its
                 // length is never used as the data length.
@@ -217,7 +217,7 @@ namespace TorbeVik.Voice.Base.AudioControl
                 InDataLen = ((PCMAudioFormat)InFormat).Bytes2Samples(InDataLen);
                 // Output is sized by the rate ratio, for example 441 samples at 44100 Hz to 16000
                 // Hz gives 160 samples.
-                int OutDataLen = (int)((double)InDataLen / (double)((PCMAudioFormat)InFormat).SampleRate * (double)((PCMAudioFormat)OutFormat).SampleRate);
+                int OutDataLen = (int)((double)InDataLen / ((PCMAudioFormat)InFormat).SampleRate * ((PCMAudioFormat)OutFormat).SampleRate);
                 OutData = new byte[((PCMAudioFormat)OutFormat).Samples2Bytes(OutDataLen)]; 
                 Result = Resampler.Process(InData, ref InDataLen, OutData, ref OutDataLen);
                 if (Result != 0)
@@ -276,7 +276,7 @@ namespace TorbeVik.Voice.Base.AudioControl
                 else
                     {
                     nInDataLen = pInFormat.Bytes2Samples(nInDataLen);
-                    int OutDataLen = (int)((double)nInDataLen / (double)pInFormat.SampleRate * (double)((PCMAudioFormat)OutFormat).SampleRate);
+                    int OutDataLen = (int)((double)nInDataLen / pInFormat.SampleRate * ((PCMAudioFormat)OutFormat).SampleRate);
                     OutData = new byte[((PCMAudioFormat)OutFormat).Samples2Bytes(OutDataLen)];  
                     Result = Resampler.Process(pBuff, ref nInDataLen, OutData, ref OutDataLen);
                     if (Result != 0)
@@ -303,7 +303,7 @@ namespace TorbeVik.Voice.Base.AudioControl
             if (!pInFormat.IsEqual(pOutFormat))
                 {
                 nInDataLen = pInFormat.Bytes2Samples(nInDataLen);
-                int OutDataLen = (int)((double)nInDataLen / (double)pInFormat.SampleRate * (double)pOutFormat.SampleRate);
+                int OutDataLen = (int)((double)nInDataLen / pInFormat.SampleRate * pOutFormat.SampleRate);
                 if (Buffer == null || Buffer.Length < pOutFormat.Samples2Bytes(OutDataLen)) { Buffer = new byte[pOutFormat.Samples2Bytes(OutDataLen)]; }
                 Result = Resampler.Process(pBuff, ref nInDataLen, Buffer, ref OutDataLen);
                 if (Result != 0)

@@ -203,8 +203,8 @@ namespace TorbeVik.Voice.Base.AudioControl
                 // buffer count in scaled frames, and playedframe is scaled so PlayedFrame reads
                 // Idx back. E.g. Idx 50, 4 buffers, TimeFactor 2.0: loadedframe 52, playedframe
                 // 104, PlayedFrame (104-4)/2 = 50.
-                loadedframe = (int)(Idx + (int)(pocetbufferu / TimeFactor));
-                playedframe = (int)((double)loadedframe * TimeFactor);
+                loadedframe = Idx + (int)(pocetbufferu / TimeFactor);
+                playedframe = (int)(loadedframe * TimeFactor);
                 return;
             }
 

@@ -20,14 +20,10 @@ namespace TorbeVik.Voice.Base.AudioControl
 
         public abstract int Read(byte[] buffer, int offset, int count);
 
-        /// <summary>
-        /// The second argument becomes PlayPositionChangedArgs.LoadedFrame and the third becomes
-        /// Tag, whatever the parameter names say.
-        /// </summary>
-        protected void OnPlayPositionChanged(int playedframe, int bytesPlayed, object tag)
+        protected void OnPlayPositionChanged(int playedframe, int loadedframe, object tag)
         {
             if (PlayPositionChanged != null)
-                PlayPositionChanged(this, new PlayPositionChangedArgs(playedframe, bytesPlayed, tag));
+                PlayPositionChanged(this, new PlayPositionChangedArgs(playedframe, loadedframe, tag));
         }
 
         public WaveFormat WaveFormat

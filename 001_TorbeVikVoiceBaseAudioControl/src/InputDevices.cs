@@ -41,11 +41,11 @@ namespace TorbeVik.Voice.Base.AudioControl
 
             var deviceEnum = new MMDeviceEnumerator();
             var audioDevices = deviceEnum.EnumerateAudioEndPoints(DataFlow.Capture, DeviceState.Active);
-            List<string> cappuredDevices = new List<string>();
+            List<string> capturedDevices = new List<string>();
             foreach (var device in audioDevices)
                 {
-                string cappuredDeviceName = device.FriendlyName.ToLower();
-                cappuredDevices.Add(cappuredDeviceName);
+                string capturedDeviceName = device.FriendlyName.ToLower();
+                capturedDevices.Add(capturedDeviceName);
                 device.Dispose();
                 }
             deviceEnum.Dispose();
@@ -60,7 +60,7 @@ namespace TorbeVik.Voice.Base.AudioControl
 
                 // Wave-in product names can be truncated, so the full endpoint friendly name is
                 // found by prefix and used for the resource lookup when present.
-                var realDeviceName = cappuredDevices.FirstOrDefault(name => name.StartsWith(ProductName));
+                var realDeviceName = capturedDevices.FirstOrDefault(name => name.StartsWith(ProductName));
                 var dft = GetDefault(ProductName); 
                 // The name comes from the defaults entry first, then from the resource table. A
                 // null result marks the device unsupported.

@@ -35,7 +35,7 @@ namespace TorbeVik.Voice.Base.AudioControl
             
             // Null settings fall back to defaults.
             if (InitSettings == null)
-                this.Settings = new TorbeVik.Voice.Base.AudioControl.PlayerSettings();
+                this.Settings = new PlayerSettings();
             else
                 this.Settings = InitSettings;
             
@@ -286,14 +286,14 @@ namespace TorbeVik.Voice.Base.AudioControl
 
             // The return value tells whether playback was running. The finished flag and the
             // change event are set either way.
-            bool og = isplaying;
+            bool wasPlaying = isplaying;
 
             isplaying = false;
 
             playingfinished = true;
             OnPlayingChanged();
 
-            return og;
+            return wasPlaying;
 
         }
 

@@ -362,7 +362,7 @@ namespace TorbeVik.Voice.Base.AudioControl
         protected MixerControl TryGetControl(MixerControlType ControlType)
         {
 
-            MixerControl volumeControl = null;
+            MixerControl foundControl = null;
 
             try
             {
@@ -383,7 +383,7 @@ namespace TorbeVik.Voice.Base.AudioControl
                     {
                         if (control.ControlType == ControlType)
                         {
-                            volumeControl = control;
+                            foundControl = control;
                             return control;
                         }
                     }
@@ -422,7 +422,7 @@ namespace TorbeVik.Voice.Base.AudioControl
             }
             catch (Exception) { }
 
-            return volumeControl;
+            return foundControl;
 
         }
 
