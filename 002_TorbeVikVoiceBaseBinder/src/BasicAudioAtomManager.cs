@@ -7,7 +7,7 @@ namespace TorbeVik.Voice.Base.Binder;
 /// </summary>
 public class BasicAudioAtomManager : BasicAudioManager<AudioAtom>, TorbeVik.Voice.Base.AudioControl.IAudioSource, IStreamStorage
 {
-    #region Poûadavky na rozhraní IAudioSource
+    #region Požadavky na rozhraní IAudioSource
     public virtual int GetAudioDataLen()
     {
         return AtomCount;
@@ -34,15 +34,15 @@ public class BasicAudioAtomManager : BasicAudioManager<AudioAtom>, TorbeVik.Voic
             ProgressInfo.Progress(0, Properties.Resources.Export_Message_SaveAudio, false, out var Cancelled);
             if (Cancelled) { ErrorMessage = Properties.Resources.Export_Error_Cancelled; return false; }
 
-            var FTList = new TTAHeader.StreamRec();
-            FTList.Content = TTAHeader.StreamContent.Audio;
-            FTList.Type = 10;
-            FTList.Offset = (int)F.BaseStream.Position;
+            var StreamParams = new TTAHeader.StreamRec();
+            StreamParams.Content = TTAHeader.StreamContent.Audio;
+            StreamParams.Type = 10;
+            StreamParams.Offset = (int)F.BaseStream.Position;
 
             if (!DataExport.Save10(F, Audio, Mapping, out ErrorMessage, ProgressInfo)) return false;
 
-            FTList.Length = (int)F.BaseStream.Position - FTList.Offset;
-            Params = FTList;
+            StreamParams.Length = (int)F.BaseStream.Position - StreamParams.Offset;
+            Params = StreamParams;
             ErrorMessage = null;
             return true;
         }

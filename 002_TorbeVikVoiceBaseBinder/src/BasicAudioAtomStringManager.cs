@@ -69,7 +69,7 @@ public class BasicAudioAtomStringManager : BasicStampManager<AudioAtom, string>
     public bool Load(string FileName, out string ErrorMessage, ProgressInfo ProgressInfo)
     {
         MetaInfo = null;
-        ProgressInfo.Progress(0, (string)null, false, out var Cancelled);
+        ProgressInfo.Progress(0, null, false, out var Cancelled);
         if (Cancelled) { ErrorMessage = Resources.Export_Error_Cancelled; return false; }
         var Loader = TTALoader.LoadTTAHeader(FileName, out ErrorMessage);
         if (Loader == null) { return false; }
@@ -96,14 +96,14 @@ public class BasicAudioAtomStringManager : BasicStampManager<AudioAtom, string>
             this.TextStorage = TextStorage;
             this.MetaInfo = Loader.MetaInfo;
             Loader.CloseTTAFile();
-            ProgressInfo.Progress(100, (string)null);
+            ProgressInfo.Progress(100, null);
             ErrorMessage = null;
             return true;
         }
         else
         {
             Loader.CloseTTAFile();
-            ProgressInfo.Progress(100, (string)null);
+            ProgressInfo.Progress(100, null);
             ErrorMessage = Resources.Export_ErrorFormat_UnsupportedVersion;
             return false;
         }

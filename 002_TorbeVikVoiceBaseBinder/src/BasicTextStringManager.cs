@@ -9,7 +9,7 @@ public class BasicTextStringManager : BasicTextManager<string>, IStreamStorage
     #region Constructors
     public BasicTextStringManager() { }
     #endregion
-    #region VýstupnÃ proudy
+    #region Výstupní proudy
     /// <summary>
     /// Stream record offset and length come from the writer position around Save20; on failure
     /// Params stays null.
@@ -22,15 +22,15 @@ public class BasicTextStringManager : BasicTextManager<string>, IStreamStorage
             ProgressInfo.Progress(0, Properties.Resources.Export_Message_SaveText, false, out var Cancelled);
             if (Cancelled) { ErrorMessage = Properties.Resources.Export_Error_Cancelled; return false; }
 
-            var FTList = new TTAHeader.StreamRec();
-            FTList.Content = TTAHeader.StreamContent.Text;
-            FTList.Type = 20;
-            FTList.Offset = (int)F.BaseStream.Position;
+            var StreamParams = new TTAHeader.StreamRec();
+            StreamParams.Content = TTAHeader.StreamContent.Text;
+            StreamParams.Type = 20;
+            StreamParams.Offset = (int)F.BaseStream.Position;
 
             if (!DataExport.Save20(F, Data, out ErrorMessage, ProgressInfo)) return false;
 
-            FTList.Length = (int)F.BaseStream.Position - FTList.Offset;
-            Params = FTList;
+            StreamParams.Length = (int)F.BaseStream.Position - StreamParams.Offset;
+            Params = StreamParams;
             ErrorMessage = null;
             return true;
         }
@@ -50,7 +50,7 @@ public class BasicTextStringManager : BasicTextManager<string>, IStreamStorage
             if (StreamType != 20) { ErrorMessage = Properties.Resources.Export_ErrorFormat_UnknownStreamType; return false; } //není text formát
             if (!DataExport.Load20(F, ref DataAvailable, out var Data, out ErrorMessage, ProgressInfo)) return false;
             // A cancel after reading still returns false and keeps the old text.
-            ProgressInfo.Progress(int.MaxValue, (string)null, true, out Cancelled);
+            ProgressInfo.Progress(int.MaxValue, null, true, out Cancelled);
             if (Cancelled) { ErrorMessage = Properties.Resources.Export_Error_Cancelled; return false; }
 
             this.Data = Data;

@@ -1140,7 +1140,7 @@ namespace TorbeVik.Voice.Base.Binder
                 TextStorage = PassiveText;
                 MetaInfo = loader.MetaInfo;
                 loader.CloseTTAFile();
-                ProgressInfo.Progress(100, (string)null);
+                ProgressInfo.Progress(100, null);
 
                 ErrorMessage = null;
                 return true;
@@ -1148,7 +1148,7 @@ namespace TorbeVik.Voice.Base.Binder
             else
             {
                 loader.CloseTTAFile();
-                ProgressInfo.Progress(100, (string)null);
+                ProgressInfo.Progress(100, null);
 
                 ErrorMessage = Resources.Export_ErrorFormat_UnsupportedVersion;
                 return false;

@@ -8,7 +8,7 @@ namespace TorbeVik.Voice.Base.Binder;
 /// </summary>
 public class PassiveAudioAtomManager : PassiveAudioManager<AudioAtom>, TorbeVik.Voice.Base.AudioControl.IAudioSource, IStreamStorage
 {
-    #region Poûadavky na rozhraní IAudioSource
+    #region Požadavky na rozhraní IAudioSource
     public virtual int GetAudioDataLen()
     {
         return AtomCount;
@@ -51,16 +51,16 @@ public class PassiveAudioAtomManager : PassiveAudioManager<AudioAtom>, TorbeVik.
                 ProgressInfo.Progress(0, Properties.Resources.Export_Message_SaveAudio, false, out var Cancelled);
                 if (Cancelled) { ErrorMessage = Properties.Resources.Export_Error_Cancelled; return false; }
 
-                var FTList = new TTAHeader.StreamRec();
-                FTList.Content = TTAHeader.StreamContent.Audio;
-                FTList.Type = 10;
+                var StreamParams = new TTAHeader.StreamRec();
+                StreamParams.Content = TTAHeader.StreamContent.Audio;
+                StreamParams.Type = 10;
                 // Offset and length are cast to int, so the record can only describe stream
                 // positions that fit in an int.
-                FTList.Offset = (int)F.BaseStream.Position;
+                StreamParams.Offset = (int)F.BaseStream.Position;
                 // On failure Params stays null and ErrorMessage comes from Save10.
                 if (!DataExport.Save10(F, Audio, Mapping, out ErrorMessage, ProgressInfo)) return false;
-                FTList.Length = (int)F.BaseStream.Position - FTList.Offset;
-                Params = FTList;
+                StreamParams.Length = (int)F.BaseStream.Position - StreamParams.Offset;
+                Params = StreamParams;
                 ErrorMessage = null;
                 return true;
             }

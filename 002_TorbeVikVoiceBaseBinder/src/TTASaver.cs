@@ -134,14 +134,14 @@ namespace TorbeVik.Voice.Base.Binder
             this.Writer.Write((byte)'T');
             this.Writer.Write((byte)'A');
 
-            this.Writer.Write((int)StreamCount);
-            this.Writer.Write((int)StreamRecSize);
+            this.Writer.Write(StreamCount);
+            this.Writer.Write(StreamRecSize);
 
             //rezervováno pro stream descriptory
             for (int i = 0; i < StreamCount * 4; i++)
-                this.Writer.Write((int)0);
+                this.Writer.Write(0);
 
-            this.Writer.Write((int)MetaInfoLength);
+            this.Writer.Write(MetaInfoLength);
             if (RawMetaInfoData != null && RawMetaInfoData.Length > 0)
                 this.Writer.Write(RawMetaInfoData);
 
@@ -162,9 +162,9 @@ namespace TorbeVik.Voice.Base.Binder
                 for (int i = 0; i < Streams.Length; i++)
                 {
                     this.Writer.Write((int)Streams[i].Content);
-                    this.Writer.Write((int)Streams[i].Type);
-                    this.Writer.Write((int)Streams[i].Offset);
-                    this.Writer.Write((int)Streams[i].Length);
+                    this.Writer.Write(Streams[i].Type);
+                    this.Writer.Write(Streams[i].Offset);
+                    this.Writer.Write(Streams[i].Length);
                 }
             }
             ErrorMessage = null;
@@ -204,19 +204,19 @@ namespace TorbeVik.Voice.Base.Binder
                 return false;
             }
 
-            F.Write((int)AtomCount);
-            F.Write((int)PartCount);
+            F.Write(AtomCount);
+            F.Write(PartCount);
 
             if (AtomCount > 0)
             {
-                F.Write((int)Format.AtomBytes);
-                F.Write((int)Format.Channels);
-                F.Write((int)Format.SampleRate);
-                F.Write((int)Format.BitsPerSample);
+                F.Write(Format.AtomBytes);
+                F.Write(Format.Channels);
+                F.Write(Format.SampleRate);
+                F.Write(Format.BitsPerSample);
             }
             else
             {
-                F.Write((int)0);
+                F.Write(0);
             }
 
             ErrorMessage = null;
