@@ -36,20 +36,17 @@ namespace TorbeVik.Voice.AudioLib.Dirac
             // Cleared so later Deinit, Close or Dispose calls skip destroying an already released
             // handle.
             DiracLEHandle = 0;
-            return;
         }
 
         ~Dirac()
         {
             Dispose(false);
-            return;
         }
 
         public void Dispose()
         {
             Dispose(true);
             GC.SuppressFinalize(this);
-            return;
         }
 
         protected virtual void Dispose(bool Disposing)
@@ -64,7 +61,6 @@ namespace TorbeVik.Voice.AudioLib.Dirac
         public void Close()
         {
             Dispose();
-            return;
         }
     }
 }
