@@ -77,7 +77,7 @@ namespace Seldetix.Audio
 
         private Task waitForNext(CancellationToken cancellationToken = default)
         {
-            var tsc = new TaskCompletionSource<bool>();
+            var tcs = new TaskCompletionSource<bool>();
 
             // Without a real token no cancellation is registered, and the wait ends only when the
             // worker signals, stops or is disposed.
@@ -85,16 +85,16 @@ namespace Seldetix.Audio
             {
                 cancellationToken.Register(() =>
                 {
-                    waitingTasks.TryRemove(tsc, out int _);
-                    if (!tsc.Task.IsCompleted) tsc.SetCanceled();
+                    waitingTasks.TryRemove(tcs, out int _);
+                    if (!tcs.Task.IsCompleted) tcs.SetCanceled();
                 });
             }
 
-            waitingTasks.TryAdd(tsc, 0);
+            waitingTasks.TryAdd(tcs, 0);
             // A result, the end or a crash that came before the waiter was added would never
             // signal it, so the state is checked once more.
-            if (queue.Count > 0 || StreamReadFinished || IsCrashed) tsc.TrySetResult(true);
-            return tsc.Task;
+            if (queue.Count > 0 || StreamReadFinished || IsCrashed) tcs.TrySetResult(true);
+            return tcs.Task;
         }
 
         /// <summary>
@@ -163,7 +163,7 @@ namespace Seldetix.Audio
                                 // are not lost.
                                 var set = waitingTasks;
                                 waitingTasks = new ConcurrentDictionary<TaskCompletionSource<bool>, int>();
-                                foreach (var tsc in set.Keys) tsc.TrySetResult(true);
+                                foreach (var tcs in set.Keys) tcs.TrySetResult(true);
                             }
 
                             result = null;
@@ -189,7 +189,7 @@ namespace Seldetix.Audio
             Running = false;
             // When the loop ends, any remaining waiters are released so they re-check state and
             // see end-of-stream or the error.
-            foreach (var tsc in waitingTasks.Keys) tsc.TrySetResult(true);
+            foreach (var tcs in waitingTasks.Keys) tcs.TrySetResult(true);
         }
 
         /// <summary>
@@ -242,12 +242,12 @@ namespace Seldetix.Audio
             Breaker.Cancel();
             OnStop();
 
-            foreach (TaskCompletionSource<bool> tsc in waitingTasks.Keys)
+            foreach (TaskCompletionSource<bool> tcs in waitingTasks.Keys)
             {
                 // Waiters see the stored error if the stop came from a crash, and otherwise see a
                 // cancellation.
-                if (Error != null) tsc.SetException(Error);
-                else tsc.SetCanceled();
+                if (Error != null) tcs.SetException(Error);
+                else tcs.SetCanceled();
             }
         }
 
@@ -273,7 +273,7 @@ namespace Seldetix.Audio
                 worker = null;
                 queue = null;
 
-                foreach (var tsc in waitingTasks.Keys) tsc.TrySetCanceled();
+                foreach (var tcs in waitingTasks.Keys) tcs.TrySetCanceled();
                 waitingTasks.Clear();
                 waitingTasks = null;
 

@@ -34,7 +34,7 @@ namespace Seldetix.Auth
 			{
 				ClientCertificateOptions = ClientCertificateOption.Manual,
 				ServerCertificateCustomValidationCallback =
-					(httpRequestMessage, cert, cetChain, policyErrors) =>
+					(httpRequestMessage, cert, certChain, policyErrors) =>
 					{
 						// The server certificate is accepted only when the platform reports no
 						// policy errors.
@@ -120,12 +120,12 @@ namespace Seldetix.Auth
 			// The body is parsed as JSON before the status is checked. An error response must
 			// therefore still be a JSON object with an "error" field, or parsing or indexing
 			// throws instead.
-			JObject déreźponse = JObject.Parse(await response.Content.ReadAsStringAsync().ConfigureAwait(continueOnCapturedContext: false));
+			JObject responseJson = JObject.Parse(await response.Content.ReadAsStringAsync().ConfigureAwait(continueOnCapturedContext: false));
 
             if (response.StatusCode != System.Net.HttpStatusCode.OK)
-                throw new HttpRequestException(déreźponse["error"].ToString());
+                throw new HttpRequestException(responseJson["error"].ToString());
 
-			return déreźponse;
+			return responseJson;
 		}
         
 
@@ -141,7 +141,7 @@ namespace Seldetix.Auth
 			// The login call must go out without a stale bearer header from an earlier session.
 			client.DefaultRequestHeaders.Authorization = null;
 
-			JObject déreźponse;
+			JObject responseJson;
 			if (Version != null)
 			{
 				GetAccessToken getAccessToken = new GetAccessToken
@@ -149,12 +149,12 @@ namespace Seldetix.Auth
 					Username = Username,
 					Password = Password
 				};
-				déreźponse = await Request("/login/access-token", getAccessToken.ToString(), cancellationToken).ConfigureAwait(continueOnCapturedContext: false);
-            } else déreźponse = await Request("/login/access-token", new { username = Username, password = Password }, cancellationToken).ConfigureAwait(continueOnCapturedContext: false);
+				responseJson = await Request("/login/access-token", getAccessToken.ToString(), cancellationToken).ConfigureAwait(continueOnCapturedContext: false);
+            } else responseJson = await Request("/login/access-token", new { username = Username, password = Password }, cancellationToken).ConfigureAwait(continueOnCapturedContext: false);
 
-			AccessToken = déreźponse["accessToken"].Value<string>();
+			AccessToken = responseJson["accessToken"].Value<string>();
             // expiresAt is read as Unix seconds in a 32-bit int.
-            AccessTokenExpires = DateTimeOffset.FromUnixTimeSeconds(déreźponse["expiresAt"].Value<int>());
+            AccessTokenExpires = DateTimeOffset.FromUnixTimeSeconds(responseJson["expiresAt"].Value<int>());
             return AccessToken;
 		}
         public string GetAccessToken()
@@ -193,8 +193,8 @@ namespace Seldetix.Auth
             // payload, with "/store" appended.
             storeEndpoint = jwtPayload["aud"].First.Value<string>() + "/store";
 
-            var déreźponse = await RequestAuthorized(storeEndpoint, null, cancellationToken, true).ConfigureAwait(continueOnCapturedContext: false);
-            AllowedTasks = déreźponse["tasks"].ToObject<VELVOLIOTask[]>();
+            var responseJson = await RequestAuthorized(storeEndpoint, null, cancellationToken, true).ConfigureAwait(continueOnCapturedContext: false);
+            AllowedTasks = responseJson["tasks"].ToObject<VELVOLIOTask[]>();
 
             return AllowedTasks;
 		}
@@ -227,10 +227,10 @@ namespace Seldetix.Auth
             // label.
             Profile profile = task.Profiles.Where(p => p.Labels.Any(l => l == requiredLabel)).FirstOrDefault();
 
-            var déreźponse = await RequestAuthorized(storeEndpoint + "/velvolio-token", new { profileId = profile.Id, taskLabel = requiredLabel }, cancellationToken).ConfigureAwait(continueOnCapturedContext: false);
-			VELVOLIOToken = new VELVOLIOAuthToken() { Token = déreźponse["velvolioToken"].Value<string>(), TokenType = "velvolio-token" };
+            var responseJson = await RequestAuthorized(storeEndpoint + "/velvolio-token", new { profileId = profile.Id, taskLabel = requiredLabel }, cancellationToken).ConfigureAwait(continueOnCapturedContext: false);
+			VELVOLIOToken = new VELVOLIOAuthToken() { Token = responseJson["velvolioToken"].Value<string>(), TokenType = "velvolio-token" };
             VELVOLIOTokenRequest = request;
-            VELVOLIOTokenExpires = DateTimeOffset.FromUnixTimeSeconds(déreźponse["expiresAt"].Value<int>());
+            VELVOLIOTokenExpires = DateTimeOffset.FromUnixTimeSeconds(responseJson["expiresAt"].Value<int>());
 			return VELVOLIOToken;
         }
         public VELVOLIOAuthToken GetVELVOLIOToken(string requiredService, string requiredLabel, string[] requiredTags)
@@ -249,22 +249,22 @@ namespace Seldetix.Auth
 
             try
             {
-                JToken déreźponse;
+                JToken responseJson;
                 // This reads _version rather than Version on purpose. During detection this method
                 // runs inside the detector task, and Version would wait on that same task and
                 // never return.
                 if (_version == null)
                 {
-                    déreźponse = (await RequestAuthorized("/services/g2p/v1/languages", null, cancellationToken, true).ConfigureAwait(continueOnCapturedContext: false))["alphabets"];
-                    languages = déreźponse.ToDictionary(
+                    responseJson = (await RequestAuthorized("/services/g2p/v1/languages", null, cancellationToken, true).ConfigureAwait(continueOnCapturedContext: false))["alphabets"];
+                    languages = responseJson.ToDictionary(
                         k => (string)k["lang"],
                         v => v["allowedChars"].Select(s => ((string)s)[0]).ToArray()
                     );
                 }
                 else
                 {
-                    déreźponse = (await Request("/assets/alphabet.json", null, cancellationToken, true).ConfigureAwait(continueOnCapturedContext: false))["items"];
-                    languages = déreźponse.ToDictionary(
+                    responseJson = (await Request("/assets/alphabet.json", null, cancellationToken, true).ConfigureAwait(continueOnCapturedContext: false))["items"];
+                    languages = responseJson.ToDictionary(
                         k => (string)k["lang"],
                         v => v["alpha"].Value<string>().ToArray()
                     );
