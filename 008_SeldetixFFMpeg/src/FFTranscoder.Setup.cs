@@ -49,8 +49,8 @@ namespace Seldetix.FFMpeg
 		/// </summary>
 		private void SetupOutput()
 		{
-			OutWriteCallbackdelegate = avio_writePacket;
-			OutWriterContext = ffmpeg.avio_alloc_context((byte*)ffmpeg.av_malloc(IOBufferSize), IOBufferSize, 1, null, null, OutWriteCallbackdelegate, null);
+			OutWriteCallbackDelegate = avio_writePacket;
+			OutWriterContext = ffmpeg.avio_alloc_context((byte*)ffmpeg.av_malloc(IOBufferSize), IOBufferSize, 1, null, null, OutWriteCallbackDelegate, null);
 			fixed (AVFormatContext** pOutFormatContext = &OutFormatContext)
 				ffmpeg.avformat_alloc_output_context2(pOutFormatContext, null, "ogg", null).OrThrow(true);
 			OutFormatContext->pb = OutWriterContext;

@@ -25,7 +25,7 @@ namespace Seldetix.FFMpeg
 		/// <summary>
 		/// Staging buffer for the read callback.
 		/// </summary>
-		private byte[] readbuff = new byte[4096];
+		private byte[] readbuff = new byte[IOBufferSize];
 
 		/// <summary>
 		/// The callback delegates are kept in fields so they stay reachable while native code holds
@@ -39,7 +39,7 @@ namespace Seldetix.FFMpeg
 		AVFormatContext* OutFormatContext = null;
 		AVStream* OutAVStream = null;
 		private AVIOContext* OutWriterContext;
-		private avio_alloc_context_write_packet OutWriteCallbackdelegate;
+		private avio_alloc_context_write_packet OutWriteCallbackDelegate;
 
 		SwrContext* Resampler = null;
 		AVFrame* ResampledFrame = null;
@@ -92,9 +92,9 @@ namespace Seldetix.FFMpeg
 			InContext->channels = 1;
 			InContext->frame_size = 480;
 			InContext->sample_fmt = AVSampleFormat.AV_SAMPLE_FMT_S16;
-			InContext->channel_layout = 4;
+			InContext->channel_layout = ffmpeg.AV_CH_LAYOUT_MONO;
 			// Recomputes channels from the layout, replacing the value set above.
-			InContext->channels = ffmpeg.av_get_channel_layout_nb_channels(4);
+			InContext->channels = ffmpeg.av_get_channel_layout_nb_channels(ffmpeg.AV_CH_LAYOUT_MONO);
 			InContext->time_base = new AVRational() { num = 1, den = InContext->sample_rate };
 		}
 
@@ -244,11 +244,6 @@ namespace Seldetix.FFMpeg
 				}
 
 				FFExtensions.OrThrow(ffmpeg.av_write_trailer(OutFormatContext), true);
-			}
-			catch
-			{
-				// Any failure ends Transcode without writing the trailer and goes on to the caller.
-				throw;
 			}
 			finally
 			{
