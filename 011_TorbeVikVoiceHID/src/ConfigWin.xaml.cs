@@ -35,10 +35,10 @@ namespace TorbeVik.Voice.HID
 			// Get a list of port names and fill the combo box
 			foreach (String Port in SerialPort.GetPortNames())
 			{
-				comboBox1.Items.Add(Port);
+				PortComboBox.Items.Add(Port);
 			}
 			// Set the selected one
-			comboBox1.SelectedItem = PortName;
+			PortComboBox.SelectedItem = PortName;
 			// Start the timer
 			InfoTimer.Start();
 		}
@@ -48,7 +48,7 @@ namespace TorbeVik.Voice.HID
 			// Return OK
 			DialogResult = true;
 			// Save the ID
-			PortName = comboBox1.SelectedItem is String ? comboBox1.SelectedItem as String : "";
+			PortName = PortComboBox.SelectedItem is String ? PortComboBox.SelectedItem as String : "";
 			// Close the window
 			Close();
 		}
@@ -76,7 +76,7 @@ namespace TorbeVik.Voice.HID
 				{
 					// With no selection the name is empty, which Open rejects with
 					// ArgumentException, so the failure message is shown.
-					Test.PortName = comboBox1.SelectedItem is String ? comboBox1.SelectedItem as String : "";
+					Test.PortName = PortComboBox.SelectedItem is String ? PortComboBox.SelectedItem as String : "";
 					
 					Test.Open();
 					Test.RtsEnable = true;
@@ -136,19 +136,19 @@ namespace TorbeVik.Voice.HID
 			{
 				if (Test.CtsHolding)
 				{
-					textBox1.Background = Brushes.Red;
-					textBox1.Text = Properties.Resources.FootHIDDeviceSerialRTSCTS_ConfigWin_Signal_On;
+					SignalTextBox.Background = Brushes.Red;
+					SignalTextBox.Text = Properties.Resources.FootHIDDeviceSerialRTSCTS_ConfigWin_Signal_On;
 				}
 				else
 				{
-					textBox1.Background = Brushes.LightGreen;
-					textBox1.Text = Properties.Resources.FootHIDDeviceSerialRTSCTS_ConfigWin_Signal_Off;
+					SignalTextBox.Background = Brushes.LightGreen;
+					SignalTextBox.Text = Properties.Resources.FootHIDDeviceSerialRTSCTS_ConfigWin_Signal_Off;
 				}
 			}
 			else
 			{
-				textBox1.Background = Brushes.LightGray;
-				textBox1.Text = Properties.Resources.FootHIDDeviceSerialRTSCTS_ConfigWin_Signal_None;
+				SignalTextBox.Background = Brushes.LightGray;
+				SignalTextBox.Text = Properties.Resources.FootHIDDeviceSerialRTSCTS_ConfigWin_Signal_None;
 			}
 		}
 	}

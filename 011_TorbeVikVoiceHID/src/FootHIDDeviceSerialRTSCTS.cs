@@ -235,8 +235,8 @@ namespace TorbeVik.Voice.HID
 		{
 			// The port is closed while the dialog is open so the dialog's test connection can open
 			// the same port; it is reopened afterwards only if it was open before.
-			bool OldState = (Port != null && Port.IsOpen);
-			if (OldState)
+			bool WasOpen = (Port != null && Port.IsOpen);
+			if (WasOpen)
 			{
 				Deinitialize();
 			}
@@ -249,7 +249,7 @@ namespace TorbeVik.Voice.HID
 			{
 				PortName = Config.PortName;
 			}
-			if (OldState)
+			if (WasOpen)
 			{
 				Initialize();
 			}
