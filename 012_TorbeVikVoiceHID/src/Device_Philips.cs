@@ -53,9 +53,7 @@ namespace TorbeVik.Voice.HID
             // these models, and 0x200 to 0x1000 only by 5270 for F1 to F4. Each name registered
             // here needs P_ and R_ keys below, spelled exactly the same.
             this.KeyActions.Add(0x1, "RECORD");
-            // DefaultKeyMapping is cast to Dictionary<string, string>. The cast throws
-            // InvalidCastException if it holds another type, and adding a key already present
-            // throws ArgumentException.
+            // Adding a mapping key already present throws ArgumentException.
             this.KeyActions.Add(0x2, "STOP_ON_SLIDE");
             // R_PLAY_ON_SLIDE defaults to Media_Stop. It is the only release-side playback default
             // besides COMMAND.
@@ -71,33 +69,33 @@ namespace TorbeVik.Voice.HID
             this.KeyActions.Add(0x2000, "COMMAND");
 
             // Recording button
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("P_RECORD", "ND_RecogToggle");
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("R_RECORD", "");
+            this.DefaultKeyMapping.Add("P_RECORD", "ND_RecogToggle");
+            this.DefaultKeyMapping.Add("R_RECORD", "");
 
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("P_STOP_ON_SLIDE", "Media_Stop");
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("R_STOP_ON_SLIDE", "");
+            this.DefaultKeyMapping.Add("P_STOP_ON_SLIDE", "Media_Stop");
+            this.DefaultKeyMapping.Add("R_STOP_ON_SLIDE", "");
 
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("P_PLAY_ON_SLIDE", "Media_Play");
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("R_PLAY_ON_SLIDE", "Media_Stop");
+            this.DefaultKeyMapping.Add("P_PLAY_ON_SLIDE", "Media_Play");
+            this.DefaultKeyMapping.Add("R_PLAY_ON_SLIDE", "Media_Stop");
 
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("P_FASTFORWARD_ON_SLIDE", "Media_FastForward");
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("R_FASTFORWARD_ON_SLIDE", "");
+            this.DefaultKeyMapping.Add("P_FASTFORWARD_ON_SLIDE", "Media_FastForward");
+            this.DefaultKeyMapping.Add("R_FASTFORWARD_ON_SLIDE", "");
 
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("P_REWIND_ON_SLIDE", "Media_Rewind");
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("R_REWIND_ON_SLIDE", "");
+            this.DefaultKeyMapping.Add("P_REWIND_ON_SLIDE", "Media_Rewind");
+            this.DefaultKeyMapping.Add("R_REWIND_ON_SLIDE", "");
 
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("P_NEWLINE", "ND_Newline");
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("R_NEWLINE", "");
+            this.DefaultKeyMapping.Add("P_NEWLINE", "ND_Newline");
+            this.DefaultKeyMapping.Add("R_NEWLINE", "");
 
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("P_INSOVR", "");
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("R_INSOVR", "");
+            this.DefaultKeyMapping.Add("P_INSOVR", "");
+            this.DefaultKeyMapping.Add("R_INSOVR", "");
 
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("P_INSTR_LONG", "");
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("R_INSTR_LONG", "");
+            this.DefaultKeyMapping.Add("P_INSTR_LONG", "");
+            this.DefaultKeyMapping.Add("R_INSTR_LONG", "");
 
             // Command button
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("P_COMMAND", "ND_PlayToggleFrom");
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("R_COMMAND", "ND_PlayToggleFrom");
+            this.DefaultKeyMapping.Add("P_COMMAND", "ND_PlayToggleFrom");
+            this.DefaultKeyMapping.Add("R_COMMAND", "ND_PlayToggleFrom");
         }
 
         #endregion Constructors
@@ -153,33 +151,33 @@ namespace TorbeVik.Voice.HID
             this.KeyActions.Add(0x2000, "COMMAND");
 
             // Recording button
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("P_RECORD_ON_SLIDE", "ND_RecogStart");
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("R_RECORD_ON_SLIDE", "ND_RecogStop");
+            this.DefaultKeyMapping.Add("P_RECORD_ON_SLIDE", "ND_RecogStart");
+            this.DefaultKeyMapping.Add("R_RECORD_ON_SLIDE", "ND_RecogStop");
 
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("P_STOP_ON_SLIDE", "Media_Stop");
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("R_STOP_ON_SLIDE", "");
+            this.DefaultKeyMapping.Add("P_STOP_ON_SLIDE", "Media_Stop");
+            this.DefaultKeyMapping.Add("R_STOP_ON_SLIDE", "");
 
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("P_PLAY_ON_SLIDE", "Media_Play");
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("R_PLAY_ON_SLIDE", "Media_Stop");
+            this.DefaultKeyMapping.Add("P_PLAY_ON_SLIDE", "Media_Play");
+            this.DefaultKeyMapping.Add("R_PLAY_ON_SLIDE", "Media_Stop");
 
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("P_FASTFORWARD", "Media_FastForward");
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("R_FASTFORWARD", "");
+            this.DefaultKeyMapping.Add("P_FASTFORWARD", "Media_FastForward");
+            this.DefaultKeyMapping.Add("R_FASTFORWARD", "");
 
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("P_REWIND_ON_SLIDE", "Media_Rewind");
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("R_REWIND_ON_SLIDE", "");
+            this.DefaultKeyMapping.Add("P_REWIND_ON_SLIDE", "Media_Rewind");
+            this.DefaultKeyMapping.Add("R_REWIND_ON_SLIDE", "");
 
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("P_NEWLINE", "ND_Newline");
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("R_NEWLINE", "");
+            this.DefaultKeyMapping.Add("P_NEWLINE", "ND_Newline");
+            this.DefaultKeyMapping.Add("R_NEWLINE", "");
 
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("P_INSOVR", "");
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("R_INSOVR", "");
+            this.DefaultKeyMapping.Add("P_INSOVR", "");
+            this.DefaultKeyMapping.Add("R_INSOVR", "");
 
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("P_INSTR_LONG", "");
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("R_INSTR_LONG", "");
+            this.DefaultKeyMapping.Add("P_INSTR_LONG", "");
+            this.DefaultKeyMapping.Add("R_INSTR_LONG", "");
 
             // Command button
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("P_COMMAND", "ND_PlayToggleFrom");
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("R_COMMAND", "ND_PlayToggleFrom");
+            this.DefaultKeyMapping.Add("P_COMMAND", "ND_PlayToggleFrom");
+            this.DefaultKeyMapping.Add("R_COMMAND", "ND_PlayToggleFrom");
         }
 
         #endregion Constructors
@@ -237,45 +235,45 @@ namespace TorbeVik.Voice.HID
             this.KeyActions.Add(0x2000, "COMMAND");
 
             // Recording button
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("P_RECORD", "ND_RecogToggle");
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("R_RECORD", "");
+            this.DefaultKeyMapping.Add("P_RECORD", "ND_RecogToggle");
+            this.DefaultKeyMapping.Add("R_RECORD", "");
 
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("P_STOP_ON_SLIDE", "Media_Stop");
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("R_STOP_ON_SLIDE", "");
+            this.DefaultKeyMapping.Add("P_STOP_ON_SLIDE", "Media_Stop");
+            this.DefaultKeyMapping.Add("R_STOP_ON_SLIDE", "");
 
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("P_PLAY_ON_SLIDE", "Media_Play");
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("R_PLAY_ON_SLIDE", "Media_Stop");
+            this.DefaultKeyMapping.Add("P_PLAY_ON_SLIDE", "Media_Play");
+            this.DefaultKeyMapping.Add("R_PLAY_ON_SLIDE", "Media_Stop");
 
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("P_FASTFORWARD_ON_SLIDE", "Media_FastForward");
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("R_FASTFORWARD_ON_SLIDE", "");
+            this.DefaultKeyMapping.Add("P_FASTFORWARD_ON_SLIDE", "Media_FastForward");
+            this.DefaultKeyMapping.Add("R_FASTFORWARD_ON_SLIDE", "");
 
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("P_REWIND_ON_SLIDE", "Media_Rewind");
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("R_REWIND_ON_SLIDE", "");
+            this.DefaultKeyMapping.Add("P_REWIND_ON_SLIDE", "Media_Rewind");
+            this.DefaultKeyMapping.Add("R_REWIND_ON_SLIDE", "");
 
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("P_NEWLINE", "ND_Newline");
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("R_NEWLINE", "");
+            this.DefaultKeyMapping.Add("P_NEWLINE", "ND_Newline");
+            this.DefaultKeyMapping.Add("R_NEWLINE", "");
 
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("P_INSOVR", "");
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("R_INSOVR", "");
+            this.DefaultKeyMapping.Add("P_INSOVR", "");
+            this.DefaultKeyMapping.Add("R_INSOVR", "");
 
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("P_INSTR_LONG", "");
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("R_INSTR_LONG", "");
+            this.DefaultKeyMapping.Add("P_INSTR_LONG", "");
+            this.DefaultKeyMapping.Add("R_INSTR_LONG", "");
 
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("P_F1", "");
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("R_F1", "");
+            this.DefaultKeyMapping.Add("P_F1", "");
+            this.DefaultKeyMapping.Add("R_F1", "");
 
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("P_F2", "");
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("R_F2", "");
+            this.DefaultKeyMapping.Add("P_F2", "");
+            this.DefaultKeyMapping.Add("R_F2", "");
 
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("P_F3", "");
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("R_F3", "");
+            this.DefaultKeyMapping.Add("P_F3", "");
+            this.DefaultKeyMapping.Add("R_F3", "");
 
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("P_F4", "");
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("R_F4", "");
+            this.DefaultKeyMapping.Add("P_F4", "");
+            this.DefaultKeyMapping.Add("R_F4", "");
 
             // Command button
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("P_COMMAND", "ND_PlayToggleFrom");
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("R_COMMAND", "ND_PlayToggleFrom");
+            this.DefaultKeyMapping.Add("P_COMMAND", "ND_PlayToggleFrom");
+            this.DefaultKeyMapping.Add("R_COMMAND", "ND_PlayToggleFrom");
         }
 
         #endregion Constructors
@@ -329,33 +327,33 @@ namespace TorbeVik.Voice.HID
             this.KeyActions.Add(0x2000, "COMMAND");
 
             // Recording button
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("P_RECORD_ON_SLIDE", "ND_RecogStart");
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("R_RECORD_ON_SLIDE", "ND_RecogStop");
+            this.DefaultKeyMapping.Add("P_RECORD_ON_SLIDE", "ND_RecogStart");
+            this.DefaultKeyMapping.Add("R_RECORD_ON_SLIDE", "ND_RecogStop");
 
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("P_STOP_ON_SLIDE", "Media_Stop");
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("R_STOP_ON_SLIDE", "");
+            this.DefaultKeyMapping.Add("P_STOP_ON_SLIDE", "Media_Stop");
+            this.DefaultKeyMapping.Add("R_STOP_ON_SLIDE", "");
 
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("P_PLAY_ON_SLIDE", "Media_Play");
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("R_PLAY_ON_SLIDE", "Media_Stop");
+            this.DefaultKeyMapping.Add("P_PLAY_ON_SLIDE", "Media_Play");
+            this.DefaultKeyMapping.Add("R_PLAY_ON_SLIDE", "Media_Stop");
 
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("P_FASTFORWARD", "Media_FastForward");
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("R_FASTFORWARD", "");
+            this.DefaultKeyMapping.Add("P_FASTFORWARD", "Media_FastForward");
+            this.DefaultKeyMapping.Add("R_FASTFORWARD", "");
 
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("P_REWIND_ON_SLIDE", "Media_Rewind");
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("R_REWIND_ON_SLIDE", "");
+            this.DefaultKeyMapping.Add("P_REWIND_ON_SLIDE", "Media_Rewind");
+            this.DefaultKeyMapping.Add("R_REWIND_ON_SLIDE", "");
 
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("P_NEWLINE", "ND_Newline");
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("R_NEWLINE", "");
+            this.DefaultKeyMapping.Add("P_NEWLINE", "ND_Newline");
+            this.DefaultKeyMapping.Add("R_NEWLINE", "");
 
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("P_INSOVR", "");
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("R_INSOVR", "");
+            this.DefaultKeyMapping.Add("P_INSOVR", "");
+            this.DefaultKeyMapping.Add("R_INSOVR", "");
 
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("P_INSTR_LONG", "");
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("R_INSTR_LONG", "");
+            this.DefaultKeyMapping.Add("P_INSTR_LONG", "");
+            this.DefaultKeyMapping.Add("R_INSTR_LONG", "");
 
             // Command button
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("P_COMMAND", "ND_PlayToggleFrom");
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("R_COMMAND", "ND_PlayToggleFrom");
+            this.DefaultKeyMapping.Add("P_COMMAND", "ND_PlayToggleFrom");
+            this.DefaultKeyMapping.Add("R_COMMAND", "ND_PlayToggleFrom");
         }
 
         #endregion Constructors

@@ -114,10 +114,10 @@ namespace TorbeVik.Voice.HID
             this.KeyActions.Add(4, "MIDDLE");
             this.KeyActions.Add(0x10, "RIGHT");
 
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("P_LEFT", "Media_Rewind");
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("P_MIDDLE", "Media_Play");
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("R_MIDDLE", "Media_Stop");
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("P_RIGHT", "Media_FastForward");
+            this.DefaultKeyMapping.Add("P_LEFT", "Media_Rewind");
+            this.DefaultKeyMapping.Add("P_MIDDLE", "Media_Play");
+            this.DefaultKeyMapping.Add("R_MIDDLE", "Media_Stop");
+            this.DefaultKeyMapping.Add("P_RIGHT", "Media_FastForward");
         }
 
         #endregion Constructors
@@ -160,10 +160,10 @@ namespace TorbeVik.Voice.HID
             this.KeyActions.Add(8, "MIDDLE");
             this.KeyActions.Add(4, "RIGHT");
 
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("P_LEFT", "Media_Rewind");
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("P_MIDDLE", "Media_Play");
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("R_MIDDLE", "Media_Stop");
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("P_RIGHT", "Media_FastForward");
+            this.DefaultKeyMapping.Add("P_LEFT", "Media_Rewind");
+            this.DefaultKeyMapping.Add("P_MIDDLE", "Media_Play");
+            this.DefaultKeyMapping.Add("R_MIDDLE", "Media_Stop");
+            this.DefaultKeyMapping.Add("P_RIGHT", "Media_FastForward");
         }
 
         #endregion Constructors
@@ -207,12 +207,12 @@ namespace TorbeVik.Voice.HID
             this.KeyActions.Add(0x10, "RIGHT");
             this.KeyActions.Add(0x20, "MIDDLE_SMALL");
 
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("P_LEFT", "Media_Rewind");
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("P_MIDDLE_SMALL", "");
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("R_MIDDLE_SMALL", "");
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("P_RIGHT", "Media_FastForward");
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("P_MIDDLE_BASE", "ND_PlayFrom");
-            ((System.Collections.Generic.Dictionary<string, string>)this.DefaultKeyMapping).Add("R_MIDDLE_BASE", "Media_Stop");
+            this.DefaultKeyMapping.Add("P_LEFT", "Media_Rewind");
+            this.DefaultKeyMapping.Add("P_MIDDLE_SMALL", "");
+            this.DefaultKeyMapping.Add("R_MIDDLE_SMALL", "");
+            this.DefaultKeyMapping.Add("P_RIGHT", "Media_FastForward");
+            this.DefaultKeyMapping.Add("P_MIDDLE_BASE", "ND_PlayFrom");
+            this.DefaultKeyMapping.Add("R_MIDDLE_BASE", "Media_Stop");
         }
 
         #endregion Constructors
