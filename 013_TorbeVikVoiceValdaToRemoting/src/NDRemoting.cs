@@ -92,10 +92,10 @@ namespace TorbeVik.Voice.ValdaToRemoting
 
         protected static object GetRemoteObject(Type Type, string ObjectURL, out RemotingError ErrorCode, out string ErrorMessage)
         {
-            object remobject;
+            object remoteObject;
             try
             {
-                remobject = Activator.GetObject(Type, ObjectURL);
+                remoteObject = Activator.GetObject(Type, ObjectURL);
             }
             catch (ArgumentException e)
             {
@@ -123,7 +123,7 @@ namespace TorbeVik.Voice.ValdaToRemoting
             }
             ErrorMessage = null;
             ErrorCode = RemotingError.None;
-            return remobject;
+            return remoteObject;
         }
 
         protected NDRemoting()
@@ -149,14 +149,14 @@ namespace TorbeVik.Voice.ValdaToRemoting
         public static RemotingError SendMessageToND(int RemotingPort, string RemotingName, string Name, string Value, out string ErrorMessage)
         {
             RemotingError Error;
-            object tmp = GetRemoteObject(typeof(NDRemoting), "tcp://localhost:" + RemotingPort.ToString() + "/" + RemotingName, out Error, out ErrorMessage);
+            object remoteObject = GetRemoteObject(typeof(NDRemoting), "tcp://localhost:" + RemotingPort.ToString() + "/" + RemotingName, out Error, out ErrorMessage);
             if (Error != RemotingError.None) return Error;
-            if (!(tmp is NDRemoting))
+            if (!(remoteObject is NDRemoting))
             {
                 ErrorMessage = "";
                 return RemotingError.ErrorInitialization;
             }
-            NDRemoting NDRemote = (NDRemoting)tmp;
+            NDRemoting NDRemote = (NDRemoting)remoteObject;
             try
             {
                 NDRemote.SendMessage(Name, Value);
