@@ -100,7 +100,7 @@ namespace LinuxServerVD_for_AudioSDK
         /// <summary>
         /// This vendor ID is passed with every connect call.
         /// </summary>
-        private const int VENDER_ID_MINOZA = 1972;
+        private const int VENDOR_ID_MINOZA = 1972;
 
 		/// <summary>
 		/// These are the device type arguments of NotifyConnectHidDevice. Connect calls here pass
@@ -168,7 +168,7 @@ namespace LinuxServerVD_for_AudioSDK
         private int max_dvr_attempt = 5;
         private Thread thread_codes;
         private Thread thread_drv;
-        private IntPtr mHandle = IntPtr.Zero;
+        private IntPtr rdpChannelHandle = IntPtr.Zero;
 
         private bool manual = false;
         private bool debug = false;
@@ -423,9 +423,9 @@ namespace LinuxServerVD_for_AudioSDK
                             // WTS_CURRENT_SESSION, so the channel is opened for this process's own
                             // session. "olyvc" must match the channel name the client registers,
                             // and static virtual channel names are limited to seven characters.
-                            mHandle = WtsApi32.WTSVirtualChannelOpen(IntPtr.Zero, -1, "olyvc");
+                            rdpChannelHandle = WtsApi32.WTSVirtualChannelOpen(IntPtr.Zero, -1, "olyvc");
                             // Only a positive handle value is taken as an open channel.
-                            if (mHandle.ToInt64() > 0)
+                            if (rdpChannelHandle.ToInt64() > 0)
                             {
                                 LogTextEvent(richtextbox_console, Color.White, "Virtual channel olyvc opened!");
                                 thread_codes.Start();
@@ -482,7 +482,7 @@ namespace LinuxServerVD_for_AudioSDK
                         // Device ID 49207 is the same one connect_DS_5000 and the 3xx button cases
                         // use, so a drive found here and a connect from the code thread name the
                         // same device to the driver.
-                        NotifyConnectDvrDevice(49207, 556, VENDER_ID_MINOZA, dvrDrivePath);
+                        NotifyConnectDvrDevice(49207, 556, VENDOR_ID_MINOZA, dvrDrivePath);
                         LogTextEvent(richtextbox_console, Color.White, "Found Minoza mobile Device on " + dvrDrivePath);
 
                         devicefound = true;
@@ -525,9 +525,9 @@ namespace LinuxServerVD_for_AudioSDK
         {
             bool stop = false;
             bool codechanged = false;
-            byte[] buffer1 = new byte[5];
+            byte[] rxbuffer = new byte[5];
             byte[] txbuffer = new byte[1];
-            int len1 = 0;
+            int bytesRead = 0;
             int bytesWritten = 0;
 
             // The two values start out different, so the first code read counts as a change unless
@@ -588,21 +588,21 @@ namespace LinuxServerVD_for_AudioSDK
                 if (mode == "rdp")
                 {
                     bytesWritten = 0;
-                    len1 = 0;
+                    bytesRead = 0;
                     // The one-byte request, always zero, is written first. The reply read below
                     // only follows a successful write.
-                    if (WtsApi32.WTSVirtualChannelWrite(mHandle, txbuffer, txbuffer.Length, ref bytesWritten))
+                    if (WtsApi32.WTSVirtualChannelWrite(rdpChannelHandle, txbuffer, txbuffer.Length, ref bytesWritten))
                     {
 
 
-                        // The timeout is 100 ms. buffer1 is reused on every pass, so when the read
+                        // The timeout is 100 ms. rxbuffer is reused on every pass, so when the read
                         // writes nothing into it, the old bytes stay and decode to the previous
                         // code, which the change check below then ignores.
-                        WtsApi32.WTSVirtualChannelRead(mHandle, 100, buffer1, buffer1.Length, ref len1);
+                        WtsApi32.WTSVirtualChannelRead(rdpChannelHandle, 100, rxbuffer, rxbuffer.Length, ref bytesRead);
                         // The first four of the five bytes hold the code as an Int32 in machine
                         // byte order, which is little-endian on x86/x64. For example, bytes 2D 01
                         // 00 00 give 0x012D = 301. The fifth byte is not read.
-                        int buttoncodenum = BitConverter.ToInt32(buffer1, 0);
+                        int buttoncodenum = BitConverter.ToInt32(rxbuffer, 0);
                         buttoncode = buttoncodenum.ToString();
                         if (buttoncode != buttoncode_old)
                         {
@@ -902,7 +902,7 @@ namespace LinuxServerVD_for_AudioSDK
                         // line is logged. Device ID, product ID, type and act_hardware are the
                         // same as in connect_RS28.
                         case 200: //RS-28
-                            NotifyConnectHidDevice(49206, PID_RS2728, VENDER_ID_MINOZA, HID_DEVICE_RS2728);
+                            NotifyConnectHidDevice(49206, PID_RS2728, VENDOR_ID_MINOZA, HID_DEVICE_RS2728);
                             act_hardware = 200;
                             break;
 
@@ -3699,7 +3699,7 @@ namespace LinuxServerVD_for_AudioSDK
                         #region "rs-31"
 
                         case 900: //RS-31
-                            NotifyConnectHidDevice(49214, PID_RS31, VENDER_ID_MINOZA, HID_DEVICE_RS2728);
+                            NotifyConnectHidDevice(49214, PID_RS31, VENDOR_ID_MINOZA, HID_DEVICE_RS2728);
                             act_hardware = 900;
                             break;
 
@@ -5889,7 +5889,7 @@ namespace LinuxServerVD_for_AudioSDK
             try
             {
 
-                NotifyConnectHidDevice(49208, PID_DR1000, VENDER_ID_MINOZA, HID_DEVICE_DR2000);
+                NotifyConnectHidDevice(49208, PID_DR1000, VENDOR_ID_MINOZA, HID_DEVICE_DR2000);
                 act_hardware = 100;
                 LogTextEvent(richtextbox_console, Color.White, "DR-2000/1000 connected");
                 return 1;
@@ -5906,7 +5906,7 @@ namespace LinuxServerVD_for_AudioSDK
         {
             try
             {
-                NotifyConnectHidDevice(49210, PID_DR1200, VENDER_ID_MINOZA, HID_DEVICE_DRII);
+                NotifyConnectHidDevice(49210, PID_DR1200, VENDOR_ID_MINOZA, HID_DEVICE_DRII);
                 act_hardware = 400;
                 LogTextEvent(richtextbox_console, Color.White, "DR-1200 connected");
                 return 1;
@@ -5923,7 +5923,7 @@ namespace LinuxServerVD_for_AudioSDK
         {
             try
             {
-                NotifyConnectHidDevice(49211, PID_DR2300, VENDER_ID_MINOZA, HID_DEVICE_DRII);
+                NotifyConnectHidDevice(49211, PID_DR2300, VENDOR_ID_MINOZA, HID_DEVICE_DRII);
                 act_hardware = 500;
                 LogTextEvent(richtextbox_console, Color.White, "DR-2300 connected");
                 return 1;
@@ -5940,7 +5940,7 @@ namespace LinuxServerVD_for_AudioSDK
         {
             try
             {
-                NotifyConnectHidDevice(49213, PID_DR2100, VENDER_ID_MINOZA, HID_DEVICE_DRII);
+                NotifyConnectHidDevice(49213, PID_DR2100, VENDOR_ID_MINOZA, HID_DEVICE_DRII);
                 act_hardware = 800;
                 LogTextEvent(richtextbox_console, Color.White, "DR-2100 connected");
                 return 1;
@@ -5957,7 +5957,7 @@ namespace LinuxServerVD_for_AudioSDK
         {
             try
             {
-                NotifyConnectHidDevice(49212, PID_DR2200, VENDER_ID_MINOZA, HID_DEVICE_DRII);
+                NotifyConnectHidDevice(49212, PID_DR2200, VENDOR_ID_MINOZA, HID_DEVICE_DRII);
                 act_hardware = 700;
                 LogTextEvent(richtextbox_console, Color.White, "DR-2200 connected");
                 return 1;
@@ -5974,7 +5974,7 @@ namespace LinuxServerVD_for_AudioSDK
         {
             try
             {
-                NotifyConnectHidDevice(49206, PID_RS2728, VENDER_ID_MINOZA, HID_DEVICE_RS2728);
+                NotifyConnectHidDevice(49206, PID_RS2728, VENDOR_ID_MINOZA, HID_DEVICE_RS2728);
                 act_hardware = 200;
                 LogTextEvent(richtextbox_console, Color.White, "RS-28 connected");
                 return 1;
@@ -5991,7 +5991,7 @@ namespace LinuxServerVD_for_AudioSDK
         {
             try
             {
-                NotifyConnectHidDevice(49214, PID_RS31, VENDER_ID_MINOZA, HID_DEVICE_RS2728);
+                NotifyConnectHidDevice(49214, PID_RS31, VENDOR_ID_MINOZA, HID_DEVICE_RS2728);
                 act_hardware = 900;
                 LogTextEvent(richtextbox_console, Color.White, "RS-31 connected");
                 return 1;
@@ -6008,7 +6008,7 @@ namespace LinuxServerVD_for_AudioSDK
         {
             try
             {
-                NotifyConnectHidDevice(49215, PID_RM4000, VENDER_ID_MINOZA, HID_DEVICE_RM2);
+                NotifyConnectHidDevice(49215, PID_RM4000, VENDOR_ID_MINOZA, HID_DEVICE_RM2);
                 act_hardware = 1700;
                 LogTextEvent(richtextbox_console, Color.White, "RM4000 connected");
                 return 1;
@@ -6025,7 +6025,7 @@ namespace LinuxServerVD_for_AudioSDK
         {
             try
             {
-                NotifyConnectHidDevice(49216, PID_RM4010, VENDER_ID_MINOZA, HID_DEVICE_RM2);
+                NotifyConnectHidDevice(49216, PID_RM4010, VENDOR_ID_MINOZA, HID_DEVICE_RM2);
                 act_hardware = 1800;
                 LogTextEvent(richtextbox_console, Color.White, "RM4010 connected");
                 return 1;
@@ -6042,7 +6042,7 @@ namespace LinuxServerVD_for_AudioSDK
         {
             try
             {
-                NotifyConnectHidDevice(49217, PID_RM4015, VENDER_ID_MINOZA, HID_DEVICE_RM2);
+                NotifyConnectHidDevice(49217, PID_RM4015, VENDOR_ID_MINOZA, HID_DEVICE_RM2);
                 // act_hardware is set before the drive search, so this family counts as connected
                 // even when no drive is found and -2 is returned.
                 act_hardware = 1900;
@@ -6061,7 +6061,7 @@ namespace LinuxServerVD_for_AudioSDK
                     LogTextEvent(richtextbox_console, Color.White, "RM4015 network drive found: " + dvrDrivePath);
                     // The same device ID 49217 is used here for the drive as for the HID connect
                     // above.
-                    NotifyConnectDvrDevice(49217, PID_RM4015, VENDER_ID_MINOZA, dvrDrivePath);
+                    NotifyConnectDvrDevice(49217, PID_RM4015, VENDOR_ID_MINOZA, dvrDrivePath);
                     System.Threading.Thread.Sleep(1000);
                     return 1;
                 }
@@ -6084,7 +6084,7 @@ namespace LinuxServerVD_for_AudioSDK
         {
             try
             {
-                NotifyConnectHidDevice(49218, PID_RM4100, VENDER_ID_MINOZA, HID_DEVICE_RM2);
+                NotifyConnectHidDevice(49218, PID_RM4100, VENDOR_ID_MINOZA, HID_DEVICE_RM2);
                 act_hardware = 2000;
                 LogTextEvent(richtextbox_console, Color.White, "RM4100 connected");
                 return 1;
@@ -6101,7 +6101,7 @@ namespace LinuxServerVD_for_AudioSDK
         {
             try
             {
-                NotifyConnectHidDevice(49219, PID_RM4110, VENDER_ID_MINOZA, HID_DEVICE_RM2);
+                NotifyConnectHidDevice(49219, PID_RM4110, VENDOR_ID_MINOZA, HID_DEVICE_RM2);
                 act_hardware = 2100;
                 LogTextEvent(richtextbox_console, Color.White, "RM4110 connected");
                 return 1;
@@ -6136,7 +6136,7 @@ namespace LinuxServerVD_for_AudioSDK
                 if (dvrDrivePath != "")
                 {
                     LogTextEvent(richtextbox_console, Color.White, "DS-5000 connected on drive: " + dvrDrivePath);
-                    NotifyConnectDvrDevice(49207, PID_DS5000, VENDER_ID_MINOZA, dvrDrivePath);
+                    NotifyConnectDvrDevice(49207, PID_DS5000, VENDOR_ID_MINOZA, dvrDrivePath);
                     System.Threading.Thread.Sleep(1000);
                     // act_hardware is set only when a drive is found. While no drive appears,
                     // every button code of this family repeats the whole search below.
@@ -6181,7 +6181,7 @@ namespace LinuxServerVD_for_AudioSDK
                 if (dvrDrivePath != "")
                 {
                     LogTextEvent(richtextbox_console, Color.White, "DS-3400 connected on drive: " + dvrDrivePath);
-                    NotifyConnectDvrDevice(49600, PID_DS3400, VENDER_ID_MINOZA, dvrDrivePath);
+                    NotifyConnectDvrDevice(49600, PID_DS3400, VENDOR_ID_MINOZA, dvrDrivePath);
                     System.Threading.Thread.Sleep(1000);
                     act_hardware = 600;
                     return 1;
@@ -6221,7 +6221,7 @@ namespace LinuxServerVD_for_AudioSDK
                 if (dvrDrivePath != "")
                 {
                     LogTextEvent(richtextbox_console, Color.White, "DS-7000 connected on drive: " + dvrDrivePath);
-                    NotifyConnectDvrDevice(49601, PID_DS7000, VENDER_ID_MINOZA, dvrDrivePath);
+                    NotifyConnectDvrDevice(49601, PID_DS7000, VENDOR_ID_MINOZA, dvrDrivePath);
                     System.Threading.Thread.Sleep(1000);
                     act_hardware = 1000;
                     return 1;
@@ -6362,8 +6362,8 @@ namespace LinuxServerVD_for_AudioSDK
         #region "Form designer code"
 
         private System.ComponentModel.IContainer components;
-        private System.Windows.Forms.NotifyIcon notifyIcon1;
-        private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
+        private System.Windows.Forms.NotifyIcon trayIcon;
+        private System.Windows.Forms.ContextMenuStrip trayMenu;
         private System.Windows.Forms.ToolStripMenuItem showMessageWindowToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
         private System.Windows.Forms.RichTextBox richtextbox_console;
@@ -6389,29 +6389,29 @@ namespace LinuxServerVD_for_AudioSDK
 		{
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(OALXSVD_WND));
-            this.notifyIcon1 = new System.Windows.Forms.NotifyIcon(this.components);
-            this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.trayIcon = new System.Windows.Forms.NotifyIcon(this.components);
+            this.trayMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.showMessageWindowToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.richtextbox_console = new System.Windows.Forms.RichTextBox();
-            this.contextMenuStrip1.SuspendLayout();
+            this.trayMenu.SuspendLayout();
             this.SuspendLayout();
             // 
-            // notifyIcon1
+            // trayIcon
             // 
-            this.notifyIcon1.ContextMenuStrip = this.contextMenuStrip1;
-            this.notifyIcon1.Icon = ((System.Drawing.Icon)(resources.GetObject("notifyIcon1.Icon")));
-            this.notifyIcon1.Text = "Minoza Linux ServerVD";
-            this.notifyIcon1.Visible = true;
+            this.trayIcon.ContextMenuStrip = this.trayMenu;
+            this.trayIcon.Icon = ((System.Drawing.Icon)(resources.GetObject("trayIcon.Icon")));
+            this.trayIcon.Text = "Minoza Linux ServerVD";
+            this.trayIcon.Visible = true;
             // 
-            // contextMenuStrip1
+            // trayMenu
             // 
-            this.contextMenuStrip1.ImageScalingSize = new System.Drawing.Size(32, 32);
-            this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.trayMenu.ImageScalingSize = new System.Drawing.Size(32, 32);
+            this.trayMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.showMessageWindowToolStripMenuItem,
             this.exitToolStripMenuItem});
-            this.contextMenuStrip1.Name = "contextMenuStrip1";
-            this.contextMenuStrip1.Size = new System.Drawing.Size(242, 56);
+            this.trayMenu.Name = "trayMenu";
+            this.trayMenu.Size = new System.Drawing.Size(242, 56);
             // 
             // showMessageWindowToolStripMenuItem
             // 
@@ -6458,7 +6458,7 @@ namespace LinuxServerVD_for_AudioSDK
             this.WindowState = System.Windows.Forms.FormWindowState.Minimized;
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);
             this.Load += new System.EventHandler(this.Form1_Load);
-            this.contextMenuStrip1.ResumeLayout(false);
+            this.trayMenu.ResumeLayout(false);
             this.ResumeLayout(false);
 
         }
