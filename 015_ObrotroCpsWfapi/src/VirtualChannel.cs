@@ -214,7 +214,7 @@ namespace Obrotro.Cps.Wfapi
                 retVal = Marshal.ReadInt32(pointerResult);
                 // Only the bytes actually read are copied, to the start of buffer; anything after
                 // them keeps its old content.
-                Marshal.Copy(pointerBuffer, buffer, 0, (int)retVal);
+                Marshal.Copy(pointerBuffer, buffer, 0, retVal);
             }
 
             // Freed on both the success and the failure path, before returning or throwing.
