@@ -36,7 +36,7 @@ namespace TorbeVik.Voice.AudioLib.SpeexNet
 			int OutLen = 0;
 			// Default mode value passed in; the native decoder overwrites it with the mode it
 			// detected.
-			int M = 1;
+			int M = (int)SpeexMode.SPEEX_MODEID_WB;
 			int Ret = LibSpeex.SafeCall(() => LibSpeex.SpeexDecode(Input, InputLen, ref Out, ref OutLen, ref M));
 			Mode = (SpeexMode)M;
 			if (Ret == 0)
