@@ -146,7 +146,7 @@ namespace UserPhonetics
             if (hadError)
             {
                 result = null;
-                return new Try($"{lastError}");
+                return new Try(lastError);
             }
             else
             {
@@ -160,12 +160,10 @@ namespace UserPhonetics
             // Alternation order follows table order, so when several rules match at one position
             // the earliest row wins.
             var eRules = BuildRules(_rules.Select(r => (r.Item1.Item1, r.Item1.Item2, r.Item1.Item3)).ToArray());
-            var erex = $@"{string.Join("|", eRules)}";
-            _encode = new Regex(erex, RegexOptions.Compiled | RegexOptions.Singleline);
+            _encode = new Regex(string.Join("|", eRules), RegexOptions.Compiled | RegexOptions.Singleline);
 
             var uRules = BuildRules(_rules.Select(r => (r.Item2.Item1, r.Item2.Item2, r.Item2.Item3)).ToArray());
-            var urex = $@"{string.Join("|", uRules)}";
-            _decode = new Regex(urex, RegexOptions.Compiled | RegexOptions.Singleline);
+            _decode = new Regex(string.Join("|", uRules), RegexOptions.Compiled | RegexOptions.Singleline);
         }
         /// <summary>
         /// Each rule becomes a named group "gi_&lt;index&gt;" so the matched group's index leads
