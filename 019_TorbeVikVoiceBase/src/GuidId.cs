@@ -81,7 +81,7 @@ namespace TorbeVik.Voice.Base
         {
             // This goes through the overloaded == operator, which returns true for null against
             // null, so a null argument gives false.
-            if (Val == (GuidId)null)
+            if (Val == null)
             {
                 return false;
             }

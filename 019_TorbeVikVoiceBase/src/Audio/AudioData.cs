@@ -177,7 +177,7 @@ namespace TorbeVik.Voice.Base.Audio
         /// <summary>
         /// The size of one blok of data [100 - one atom]
         /// </summary>
-        public int AtomBytes { get { return SampleRate * Channels * (BitsPerSample / 8) / 100; } }
+        public int AtomBytes { get { return SampleRate * Channels * (BitsPerSample / 8) / AudioAtom.AtomsPerSec; } }
 
         /// <summary>
         /// Default constructor.
