@@ -78,7 +78,7 @@ public class TTALoader : TTAHeader
         if (R.ReadByte() != (byte)'T' ||
             R.ReadByte() != (byte)'T' ||
             R.ReadByte() != (byte)'A' ||
-            R.ReadByte() != (byte)0)
+            R.ReadByte() != 0)
         {
             ErrorMessage = Properties.Resources.Export_ErrorFormat_InvalidHeader;
             R.Close();
