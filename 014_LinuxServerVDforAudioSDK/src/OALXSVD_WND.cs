@@ -116,7 +116,7 @@ namespace LinuxServerVD_for_AudioSDK
 		private const int HID_DEVICE_RM2	= 7;		
 
         /// <summary>
-        /// OlysvdInitialize is called in the constructor, before Form1_Load starts any thread that
+        /// OlysvdInitialize is called in the constructor, before OALXSVD_WND_Load starts any thread that
         /// calls the Notify* functions.
         /// </summary>
         [DllImport("OALXServerVD.dll")]
@@ -188,7 +188,7 @@ namespace LinuxServerVD_for_AudioSDK
 		/// <summary>
 		/// Creates the controls, then initialises the native interface. A missing OALXServerVD.dll
 		/// is caught and logged, and a nonzero OlysvdInitialize result is simply not logged; in
-		/// both cases Form1_Load still runs.
+		/// both cases OALXSVD_WND_Load still runs.
 		/// </summary>
 		public OALXSVD_WND()
 		{
@@ -217,7 +217,7 @@ namespace LinuxServerVD_for_AudioSDK
 		/// Reads the configuration, then starts either the drive watcher alone (manual mode) or the
 		/// code poller and the drive watcher, over ICA with RDP as the fallback.
 		/// </summary>
-		private void Form1_Load(object sender, System.EventArgs e)
+		private void OALXSVD_WND_Load(object sender, System.EventArgs e)
 		{
 
 			try
@@ -555,7 +555,7 @@ namespace LinuxServerVD_for_AudioSDK
                     }
 
                     response.InitByByteArray(responseAsBytes, 0);
-                    // The client must echo the Signature and PacketLength set in Form1_Load. A
+                    // The client must echo the Signature and PacketLength set in OALXSVD_WND_Load. A
                     // reply where either differs is discarded and no code is taken from it for
                     // this poll.
                     if ((packet.Signature != response.Signature) || (packet.PacketLength != response.PacketLength))
@@ -6258,7 +6258,7 @@ namespace LinuxServerVD_for_AudioSDK
         /// </summary>
         private bool f_close;
 
-        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        private void OALXSVD_WND_FormClosing(object sender, FormClosingEventArgs e)
         {
 
 
@@ -6329,7 +6329,7 @@ namespace LinuxServerVD_for_AudioSDK
             if (thread_drv != null) thread_drv.Abort();
             if (thread_codes != null) thread_codes.Abort();
 
-            // f_close must be set before Close, or Form1_FormClosing cancels the close and only
+            // f_close must be set before Close, or OALXSVD_WND_FormClosing cancels the close and only
             // minimises the window.
             f_close = true;
             this.Close();
@@ -6456,8 +6456,8 @@ namespace LinuxServerVD_for_AudioSDK
             this.Text = "OALXSVD_WND";
             this.UseWaitCursor = true;
             this.WindowState = System.Windows.Forms.FormWindowState.Minimized;
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OALXSVD_WND_FormClosing);
+            this.Load += new System.EventHandler(this.OALXSVD_WND_Load);
             this.trayMenu.ResumeLayout(false);
             this.ResumeLayout(false);
 

@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 namespace LinuxServerVD_for_AudioSDK
 {
     /// <summary>
-    /// The RDP virtual channel functions of wtsapi32.dll, as transmit_codes and Form1_Load call
+    /// The RDP virtual channel functions of wtsapi32.dll, as transmit_codes and OALXSVD_WND_Load call
     /// them. A zero handle or a false return marks failure.
     /// </summary>
     internal static class WtsApi32
