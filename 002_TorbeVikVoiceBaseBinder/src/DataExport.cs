@@ -138,7 +138,7 @@ namespace TorbeVik.Voice.Base.Binder
             saver.Streams = new TTAHeader.StreamRec[Streams.Length];
             // Streams share the 5..95 band of the overall progress. With two streams, range is 45,
             // so they report over 5..50 and 50..95.
-            double range = ((double)(90)) / Streams.Length;
+            double range = 90.0 / Streams.Length;
             for (int i = 0; i < Streams.Length; i++)
             {
                 if (!Streams[i].Save(saver.Writer, out saver.Streams[i], out ErrorMessage, new ProgressInfo(ProgressInfo, i * range + 5, (i + 1) * range + 5)))
@@ -204,11 +204,11 @@ namespace TorbeVik.Voice.Base.Binder
                 F.Write(Mapping[i]);
             }
 
-            ProgressInfo ProgressInfo2 = new ProgressInfo(ProgressInfo, 10, 100);
-            ProgressInfo2.SetScale(Audio.Count);
+            ProgressInfo ItemProgressInfo = new ProgressInfo(ProgressInfo, 10, 100);
+            ItemProgressInfo.SetScale(Audio.Count);
             for (int i = 0; i < Audio.Count; i++)
             {
-                ProgressInfo2.Progress(i, null, false, out cancelled);
+                ItemProgressInfo.Progress(i, null, false, out cancelled);
                 if (cancelled)
                 {
                     ErrorMessage = Resources.Export_Error_Cancelled;
@@ -291,11 +291,11 @@ namespace TorbeVik.Voice.Base.Binder
                     return false;
                 }
 
-                ProgressInfo ProgressInfo2 = new ProgressInfo(ProgressInfo, 10, 100);
-                ProgressInfo2.SetScale(atomCount);
+                ProgressInfo ItemProgressInfo = new ProgressInfo(ProgressInfo, 10, 100);
+                ItemProgressInfo.SetScale(atomCount);
                 for (int i = 0; i < atomCount; i++)
                 {
-                    ProgressInfo2.Progress(i, null, false, out cancelled);
+                    ItemProgressInfo.Progress(i, null, false, out cancelled);
                     if (cancelled)
                     {
                         ErrorMessage = Resources.Export_Error_Cancelled;
@@ -383,11 +383,11 @@ namespace TorbeVik.Voice.Base.Binder
             F.Write(streamLength);
             F.Write(Data.Count);
 
-            ProgressInfo ProgressInfo2 = new ProgressInfo(ProgressInfo, 5, 100);
-            ProgressInfo2.SetScale(Data.Count);
+            ProgressInfo ItemProgressInfo = new ProgressInfo(ProgressInfo, 5, 100);
+            ItemProgressInfo.SetScale(Data.Count);
             for (int i = 0; i < Data.Count; i++)
             {
-                ProgressInfo2.Progress(i, null, false, out cancelled);
+                ItemProgressInfo.Progress(i, null, false, out cancelled);
                 if (cancelled)
                 {
                     ErrorMessage = Resources.Export_Error_Cancelled;
@@ -467,11 +467,11 @@ namespace TorbeVik.Voice.Base.Binder
             }
 
             int dataRead = 0;
-            ProgressInfo ProgressInfo2 = new ProgressInfo(ProgressInfo, 10, 100);
-            ProgressInfo2.SetScale(stringCount);
+            ProgressInfo ItemProgressInfo = new ProgressInfo(ProgressInfo, 10, 100);
+            ItemProgressInfo.SetScale(stringCount);
             for (int i = 0; i < stringCount; i++)
             {
-                ProgressInfo2.Progress(i, null, false, out cancelled);
+                ItemProgressInfo.Progress(i, null, false, out cancelled);
                 if (cancelled)
                 {
                     ErrorMessage = Resources.Export_Error_Cancelled;
