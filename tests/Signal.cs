@@ -1,5 +1,7 @@
 using System;
 using System.Linq;
+using TorbeVik.Voice.Base.Audio;
+using TorbeVik.Voice.Base.Binder;
 
 namespace Tests
 {
@@ -14,6 +16,17 @@ namespace Tests
                 .Select(i => (double)i / rate)
                 .Select(t => (short)(6000 * (1.2 + Math.Sin(2 * Math.PI * 3 * t)) * (Math.Sin(2 * Math.PI * 220 * t) + 0.5 * Math.Sin(2 * Math.PI * 660 * t))))
                 .SelectMany(BitConverter.GetBytes).ToArray();
+        }
+
+        /// <summary>
+        /// The PCM as a one-part dictation of 16 kHz mono atoms.
+        /// </summary>
+        public static BasicAudioAtomManager Dictation(byte[] pcm)
+        {
+            var format = new PCMAudioFormat(1, 16000, 16);
+            var dictation = new BasicAudioAtomManager();
+            dictation.AddPart(Enumerable.Range(0, pcm.Length / 320).Select(i => new AudioAtom(pcm.Skip(i * 320).Take(320).ToArray(), format)).ToList());
+            return dictation;
         }
 
         /// <summary>

@@ -78,8 +78,7 @@ namespace Tests.AudioControl
         public void ConvertSourceReadsADictationAtomByAtomInAnotherFormat()
         {
             byte[] pcm = Signal.Voice(16000, 0.5);
-            var dictation = new BasicAudioAtomManager();
-            dictation.AddPart(Enumerable.Range(0, 50).Select(i => new AudioAtom(pcm.Skip(i * 320).Take(320).ToArray(), Wide)).ToList());
+            var dictation = Signal.Dictation(pcm);
 
             var source = new ConvertSource(dictation, Narrow);
             byte[] converted = Enumerable.Range(0, source.GetAudioDataLen()).SelectMany(i => source.GetAudioData(i).GetData()).ToArray();

@@ -74,14 +74,6 @@ namespace Tests.AudioControl
             Assert.False(line.Controls.OfType<NAudio.Mixer.BooleanMixerControl>().Single().Value);
         }
 
-        private static BasicAudioAtomManager Dictation(byte[] pcm)
-        {
-            var format = new PCMAudioFormat(1, 16000, 16);
-            var dictation = new BasicAudioAtomManager();
-            dictation.AddPart(Enumerable.Range(0, pcm.Length / 320).Select(i => new AudioAtom(pcm.Skip(i * 320).Take(320).ToArray(), format)).ToList());
-            return dictation;
-        }
-
         private static void WaitUntil(Func<bool> done, int seconds)
         {
             for (int i = 0; i < seconds * 50 && !done(); i++) Thread.Sleep(20);
@@ -91,7 +83,7 @@ namespace Tests.AudioControl
         public void PlaybackWritesTheDictationFromItsStartFrameAndFinishes()
         {
             byte[] pcm = Signal.Voice(16000, 1);
-            var player = new NAudioPlayer(Dictation(pcm), null);
+            var player = new NAudioPlayer(Signal.Dictation(pcm), null);
             int finished = 0, changes = 0;
             player.PlayingFinished += (s, e) => Interlocked.Increment(ref finished);
             player.PlayingChanged += (s, e) => Interlocked.Increment(ref changes);
@@ -114,7 +106,7 @@ namespace Tests.AudioControl
         public void SpeedSettingsChangeRateOrTempo()
         {
             byte[] pcm = Signal.Voice(16000, 2);
-            var player = new NAudioPlayer(Dictation(pcm), new PlayerSettings { ZachovaniTonuHlasu = false });
+            var player = new NAudioPlayer(Signal.Dictation(pcm), new PlayerSettings { ZachovaniTonuHlasu = false });
             player.CurrentSpeedSetting = 3;
             var watch = System.Diagnostics.Stopwatch.StartNew();
             player.StartPlayingFrom(0);
@@ -123,7 +115,7 @@ namespace Tests.AudioControl
             player.StopPlaying();
 
             File.Delete(Path.Combine(folder, "out.raw"));
-            player = new NAudioPlayer(Dictation(pcm), new PlayerSettings { ZachovaniTonuHlasu = true });
+            player = new NAudioPlayer(Signal.Dictation(pcm), new PlayerSettings { ZachovaniTonuHlasu = true });
             player.CurrentSpeedSetting = 3;
             int finished = 0;
             player.PlayingFinished += (s, e) => Interlocked.Increment(ref finished);
@@ -168,7 +160,7 @@ namespace Tests.AudioControl
         [Fact]
         public void SeekingRestartsAtTheFrameWithinTheDictation()
         {
-            var player = new NAudioPlayer(Dictation(Signal.Voice(16000, 3)), new PlayerSettings { SeekStep = 100 });
+            var player = new NAudioPlayer(Signal.Dictation(Signal.Voice(16000, 3)), new PlayerSettings { SeekStep = 100 });
             player.StartPlayingFrom(0);
             Thread.Sleep(300);
 

@@ -18,8 +18,7 @@ namespace Tests.AudioControl
         {
             var format = new PCMAudioFormat(1, 16000, 16);
             byte[] pcm = Signal.Voice(16000, 2);
-            var dictation = new BasicAudioAtomManager();
-            dictation.AddPart(Enumerable.Range(0, 200).Select(i => new AudioAtom(pcm.Skip(i * 320).Take(320).ToArray(), format)).ToList());
+            var dictation = Signal.Dictation(pcm);
 
             var provider = new DiracWavAudioSourceProvider(dictation, 0, format, 0.5);
             var played = new MemoryStream();
