@@ -53,18 +53,9 @@ namespace Examples
             }
             else
             {
-                var atoms = new List<AudioAtom>();
-                using (var wav = new WaveFileReader(args[1]))
-                {
-                    byte[] data = new byte[Format.AtomBytes];
-                    while (wav.Read(data, 0, data.Length) == data.Length)
-                    {
-                        atoms.Add(new AudioAtom(data, Format));
-                        data = new byte[Format.AtomBytes];
-                    }
-                }
                 var manager = new BasicAudioAtomManager();
-                manager.AddPart(atoms);
+                using (var wav = new WaveFileReader(args[1]))
+                    manager.AddPart(Tta.ReadAtoms(wav, Format));
                 source = manager;
             }
             var player = new NAudioPlayer(source, new PlayerSettings { ZachovaniTonuHlasu = args.Length > 4 && args[4] == "pitch" });

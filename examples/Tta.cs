@@ -22,19 +22,27 @@ namespace Examples
             return 2;
         }
 
+        /// <summary>
+        /// The WAV data as whole atoms of the format; a shorter tail is left out.
+        /// </summary>
+        internal static List<AudioAtom> ReadAtoms(WaveFileReader wav, PCMAudioFormat format)
+        {
+            var atoms = new List<AudioAtom>();
+            byte[] data = new byte[format.AtomBytes];
+            while (wav.Read(data, 0, data.Length) == data.Length)
+            {
+                atoms.Add(new AudioAtom(data, format));
+                data = new byte[format.AtomBytes];
+            }
+            return atoms;
+        }
+
         static int Save(string wavFile, string ttaFile, string[] texts)
         {
             var dictation = new BasicAudioAtomStringManager();
             using (var wav = new WaveFileReader(wavFile))
             {
-                var format = new PCMAudioFormat(wav.WaveFormat.Channels, wav.WaveFormat.SampleRate, wav.WaveFormat.BitsPerSample);
-                var atoms = new List<AudioAtom>();
-                byte[] data = new byte[format.AtomBytes];
-                while (wav.Read(data, 0, data.Length) == data.Length)
-                {
-                    atoms.Add(new AudioAtom(data, format));
-                    data = new byte[format.AtomBytes];
-                }
+                var atoms = ReadAtoms(wav, new PCMAudioFormat(wav.WaveFormat.Channels, wav.WaveFormat.SampleRate, wav.WaveFormat.BitsPerSample));
                 int partAtoms = atoms.Count / texts.Length;
                 for (int i = 0; i < texts.Length; i++)
                     dictation.AddPart(atoms.GetRange(i * partAtoms, i == texts.Length - 1 ? atoms.Count - i * partAtoms : partAtoms), texts[i]);
